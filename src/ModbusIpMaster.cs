@@ -59,7 +59,7 @@ namespace SmartExplorer
 
 
                 tx_buffer[6] = (byte)bymodbusID;
-                tx_buffer[7] = (byte)eModbusCommands.WRITE_SINGLE_COIL;
+                tx_buffer[7] = (byte)eModbusCommands.WriteSingleCoil;
                 tx_buffer[8] = (byte)(firstcoil >> 8);
                 tx_buffer[9] = (byte)(firstcoil & 0xff);
                 tx_buffer[10] = (byte)(bovalue ? 0xff : 0);
@@ -88,7 +88,7 @@ namespace SmartExplorer
                 tx_buffer[5] = 6;
 
                 tx_buffer[6] = (byte)bymodbusID;
-                tx_buffer[7] = (byte)eModbusCommands.WRITE_SINGLE_REGISTER;
+                tx_buffer[7] = (byte)eModbusCommands.WriteSingleRegister;
                 tx_buffer[8] = (byte)(firstregister >> 8);
                 tx_buffer[9] = (byte)(firstregister & 0xff);
                 tx_buffer[10] = (byte)(uvalue >> 8);
@@ -121,7 +121,7 @@ namespace SmartExplorer
                 tx_buffer[5] = (byte)((uByteCount + 7) & 0xff);
 
                 tx_buffer[6] = (byte)bymodbusID;
-                tx_buffer[7] = (byte)eModbusCommands.WRITE_MULTIPLE_REGISTERS;
+                tx_buffer[7] = (byte)eModbusCommands.WriteMultipleRegisters;
                 tx_buffer[8] = (byte)(firstregister >> 8);
                 tx_buffer[9] = (byte)(firstregister & 0xff);
                 tx_buffer[10] = (byte)(uCount >> 8);
@@ -162,7 +162,7 @@ namespace SmartExplorer
 
     
                 tx_buffer[6] = (byte)bymodbusID;
-                tx_buffer[7] = (byte)eModbusCommands.READ_HOLDING_REGISTERS;
+                tx_buffer[7] = (byte)eModbusCommands.ReadHoldingRegisters;
                 tx_buffer[8] = (byte)(firstregister >> 8);
                 tx_buffer[9] = (byte)(firstregister & 0xff);
                 tx_buffer[10] = (byte)(ucount >> 8);
@@ -206,7 +206,7 @@ namespace SmartExplorer
 
                 
                 tx_buffer[6] = (byte)bymodbusID;
-                tx_buffer[7] = (byte)eModbusCommands.READ_INPUT_REGISTERS;
+                tx_buffer[7] = (byte)eModbusCommands.ReadInputRegisters;
                 tx_buffer[8] = (byte)(firstregister >> 8);
                 tx_buffer[9] = (byte)(firstregister & 0xff);
                 tx_buffer[10] = (byte)(ucount >> 8);
@@ -247,7 +247,7 @@ namespace SmartExplorer
 
 
                 tx_buffer[6] = (byte)bymodbusID;
-                tx_buffer[7] = (byte)eModbusCommands.READ_COIL;
+                tx_buffer[7] = (byte)eModbusCommands.ReadCoils;
                 tx_buffer[8] = (byte)(firstinput >> 8);
                 tx_buffer[9] = (byte)(firstinput & 0xff);
                 tx_buffer[10] = (byte)(ucount >> 8);
@@ -288,7 +288,7 @@ namespace SmartExplorer
 
 
                 tx_buffer[6] = (byte)bymodbusID;
-                tx_buffer[7] = (byte)eModbusCommands.READ_DISCRETE_INPUTS;
+                tx_buffer[7] = (byte)eModbusCommands.ReadDiscreteInputs;
                 tx_buffer[8] = (byte)(firstinput >> 8);
                 tx_buffer[9] = (byte)(firstinput & 0xff);
                 tx_buffer[10] = (byte)(ucount >> 8);

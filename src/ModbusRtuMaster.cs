@@ -55,7 +55,7 @@ namespace SmartExplorer
 
 
                 tx_buffer[0] = (byte)bymodbusID;
-                tx_buffer[1] = (byte)eModbusCommands.WRITE_SINGLE_COIL;
+                tx_buffer[1] = (byte)eModbusCommands.WriteSingleCoil;
                 tx_buffer[2] = (byte)(firstcoil >> 8);
                 tx_buffer[3] = (byte)(firstcoil & 0xff);
                 // The coil value is sent as 0xFF00 for on and 0x0000 for off.
@@ -77,7 +77,7 @@ namespace SmartExplorer
 
 
                 tx_buffer[0] = (byte)bymodbusID;
-                tx_buffer[1] = (byte)eModbusCommands.WRITE_SINGLE_REGISTER;
+                tx_buffer[1] = (byte)eModbusCommands.WriteSingleRegister;
                 tx_buffer[2] = (byte)(firstregister >> 8);
                 tx_buffer[3] = (byte)(firstregister & 0xff);
                 tx_buffer[4] = (byte)(uvalue >> 8);
@@ -103,7 +103,7 @@ namespace SmartExplorer
 
 
                 tx_buffer[0] = (byte)bymodbusID;
-                tx_buffer[1] = (byte)eModbusCommands.WRITE_MULTIPLE_REGISTERS;
+                tx_buffer[1] = (byte)eModbusCommands.WriteMultipleRegisters;
                 tx_buffer[2] = (byte)(firstregister >> 8);
                 tx_buffer[3] = (byte)(firstregister & 0xff);
                 tx_buffer[4] = (byte)(uCount >> 8);
@@ -141,7 +141,7 @@ namespace SmartExplorer
 
  
                 tx_buffer[0] = (byte)bymodbusID;
-                tx_buffer[1] = (byte)eModbusCommands.READ_HOLDING_REGISTERS;
+                tx_buffer[1] = (byte)eModbusCommands.ReadHoldingRegisters;
                 tx_buffer[2] = (byte)(firstregister >> 8);
                 tx_buffer[3] = (byte)(firstregister & 0xff);
                 tx_buffer[4] = (byte)(ucount >> 8);
@@ -180,7 +180,7 @@ namespace SmartExplorer
 
 
                 tx_buffer[0] = (byte)bymodbusID;
-                tx_buffer[1] = (byte)eModbusCommands.READ_INPUT_REGISTERS;
+                tx_buffer[1] = (byte)eModbusCommands.ReadInputRegisters;
                 tx_buffer[2] = (byte)(firstregister >> 8);
                 tx_buffer[3] = (byte)(firstregister & 0xff);
                 tx_buffer[4] = (byte)(ucount >> 8);
@@ -215,7 +215,7 @@ namespace SmartExplorer
 
 
                 tx_buffer[0] = (byte)bymodbusID;
-                tx_buffer[1] = (byte)eModbusCommands.READ_COIL;
+                tx_buffer[1] = (byte)eModbusCommands.ReadCoils;
                 tx_buffer[2] = (byte)(firstinput >> 8);
                 tx_buffer[3] = (byte)(firstinput & 0xff);
                 tx_buffer[4] = (byte)(ucount >> 8);
@@ -254,7 +254,7 @@ namespace SmartExplorer
 
 
                 tx_buffer[0] = (byte)bymodbusID;
-                tx_buffer[1] = (byte)eModbusCommands.READ_DISCRETE_INPUTS;
+                tx_buffer[1] = (byte)eModbusCommands.ReadDiscreteInputs;
                 tx_buffer[2] = (byte)(firstinput >> 8);
                 tx_buffer[3] = (byte)(firstinput & 0xff);
                 tx_buffer[4] = (byte)(ucount >> 8);

@@ -1,0 +1,67 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using SensorStandIn;
+using SmartExplorer;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace SmartExplorer.Tests
+{
+    /// <summary>
+    /// One stand-in for the whole run: a smart sensor (type 618) at address 1 and a DustIQ at
+    /// address 2, over Modbus TCP on a free loopback port and over Modbus RTU on a socat pty whose
+    /// program end is linked as COM7 in the working directory.
+    /// </summary>
+    public static class Bench
+    {
+        public const string ComPort = "COM7";
+        public static readonly int TcpPort;
+        public static readonly StandIn StandIn;
+        static readonly Process socat;
+
+        static Bench()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            TcpPort = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+
+            string link = Path.Combine(Environment.CurrentDirectory, ComPort);
+            File.Delete(link);
+            File.Delete(link + ".sensor");
+            socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=" + link + " pty,raw,echo=0,link=" + link + ".sensor") { UseShellExecute = false });
+            for (int i = 0; i < 100 && !(File.Exists(link) && File.Exists(link + ".sensor")); i++) Thread.Sleep(50);
+            AppDomain.CurrentDomain.ProcessExit += (s, e) => { try { socat.Kill(); } catch { } };
+
+            StandIn = SensorStandIn.StandIn.Start(new[] { "--tcp", TcpPort.ToString(), "--rtu", link + ".sensor", "1:618", "2:800" });
+        }
+
+        public static SimDevice Device(int index) { return StandIn.Slave.Devices[index]; }
+
+        /// <summary>Connects MyModbus over TCP, as SsiThread.Driver_Open does.</summary>
+        public static void ConnectTcp()
+        {
+            MyModbus.CreateModbusTcpClient("127.0.0.1", TcpPort);
+            MyModbus.Socket.Open();
+            MyModbus.Socket.ReadTimeout = 200;
+            MyModbus.Socket.WriteTimeout = 200;
+        }
+
+        /// <summary>Connects MyModbus over RTU at 19200 8E1, as SsiThread.Driver_Open does.</summary>
+        public static void ConnectRtu()
+        {
+            MyModbus.CreateModbusRTU();
+            MyModbus.Serial.PortName = ComPort;
+            MyModbus.Serial.BaudRate = 19200;
+            MyModbus.Serial.Parity = System.IO.Ports.Parity.Even;
+            MyModbus.Serial.ReadTimeout = 50;
+            MyModbus.Serial.WriteTimeout = 4;
+            MyModbus.Serial.Open();
+        }
+    }
+}
