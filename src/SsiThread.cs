@@ -331,8 +331,8 @@ namespace SmartExplorer
                 lock (lockServer)
                 {
                     // This relies on the order of eServerState: every state declared at or after
-                    // IDLE counts as ready.
-                    boResult = (State >= eServerState.IDLE);
+                    // EXPLORE_DEVICES counts as ready.
+                    boResult = (State >= eServerState.EXPLORE_DEVICES);
                 }
                 return boResult;
             }
@@ -374,10 +374,7 @@ namespace SmartExplorer
 
                     MyModbus.Serial.DtrEnable = true;
                     MyModbus.Serial.RtsEnable = false;
-                    MyModbus.Serial.DiscardNull = false;
-                    MyModbus.Serial.ParityReplace = 0x3f;
                     MyModbus.Serial.NewLine = "\r\n";
-                    MyModbus.Serial.ReceivedBytesThreshold = 1;
                     // The read timeout in milliseconds is inversely proportional to the baud rate.
                     // At 19200 baud it is 960000 / 19200 = 50 ms, and at 9600 baud it is 100 ms.
                     // Integer division truncates, so 115200 baud gives 8 ms.
@@ -1843,9 +1840,9 @@ namespace SmartExplorer
                     {
                         switch (Device[idevice].DeviceErrorCode)
                         {
-                            case eDeviceError.ERR_ANALOG_TEMPERATURE:
-                            case eDeviceError.ERR_SENSOR_TEMPERATURE:
-                            case eDeviceError.ERR_SENSOR_TEMPERATURE_LIMIT:
+                            case eDeviceError.ERR_BODY_TEMP:
+                            case eDeviceError.ERR_PANEL_TEMP:
+                            case eDeviceError.ERR_TEMP:
                             case eDeviceError.ERR_UNEXPECTED_RESTART:
                                 break;
 

@@ -19,7 +19,7 @@ namespace SmartExplorer.Tests
     /// </summary>
     public static class Bench
     {
-        public const string ComPort = "COM7";
+        public static readonly string ComPort = "COM7";
         public static readonly int TcpPort;
         public static readonly StandIn StandIn;
         static readonly Process socat;
@@ -59,9 +59,70 @@ namespace SmartExplorer.Tests
             MyModbus.Serial.PortName = ComPort;
             MyModbus.Serial.BaudRate = 19200;
             MyModbus.Serial.Parity = System.IO.Ports.Parity.Even;
+            MyModbus.Serial.DtrEnable = true;
+            MyModbus.Serial.RtsEnable = false;
             MyModbus.Serial.ReadTimeout = 50;
             MyModbus.Serial.WriteTimeout = 4;
             MyModbus.Serial.Open();
+        }
+    }
+}
+
+namespace SmartExplorer.Tests
+{
+    /// <summary>The polling engine, started the way Form1.StartModbusServer starts it.</summary>
+    public static class Engine
+    {
+        /// <summary>Paces the engine as Form1.timer1 does, until the condition holds.</summary>
+        public static bool Pump(Func<bool> until, int seconds = 30)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (DateTime.Now < end)
+            {
+                if (until()) return true;
+                SsiThread.boReady = false;
+                Thread.Sleep(50);
+            }
+            return until();
+        }
+
+        public static void SetDefaultDevices(params byte[] addresses)
+        {
+            for (int i = 0; i < 10; i++)
+            {
+                byte address = i < addresses.Length ? addresses[i] : (byte)0;
+                DeviceList.Item[i].SetDefaultAddress(address);
+                DeviceList.Item[i].SetModbusAddress(address, address > 0);
+            }
+        }
+
+        /// <summary>Closes the port if the engine has it open.</summary>
+        public static void Close()
+        {
+            SsiThread.Start();
+            if (SsiThread.isOpen)
+            {
+                SsiThread.Close();
+                Pump(() => !SsiThread.isOpen);
+            }
+        }
+
+        public static void StartTcp()
+        {
+            Close();
+            MyModbus.CreateModbusTcpClient("127.0.0.1", Bench.TcpPort);
+            MyModbus.SetModbusTCPIP_Timeout(AppSettings.iWriteTimeout, AppSettings.iResponseTimeout, AppSettings.iReadTimeout);
+            SsiThread.StartWithDefaultDevices = true;
+            SsiThread.StartIP();
+        }
+
+        public static void StartRtu()
+        {
+            Close();
+            MyModbus.CreateModbusRTU();
+            MyModbus.SetModbusRTU_Timeout(0, 0, 0);
+            SsiThread.StartWithDefaultDevices = true;
+            SsiThread.Start(Bench.ComPort, 19200, 'E', 8, 1);
         }
     }
 }
