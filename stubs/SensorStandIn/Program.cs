@@ -36,9 +36,9 @@ namespace SensorStandIn
                 Holding = new Dictionary<int, ushort>();
                 for (int r = 0; r <= 35; r++) Input[r] = 0;
                 for (int r = 0; r <= 50; r++) Holding[r] = 0;
-                Input[0] = (ushort)type; Input[1] = 1; Input[2] = 103; Input[3] = 19; Input[4] = 4711; Input[5] = 2;
+                Input[0] = (ushort)type; Input[1] = 302; Input[2] = 103; Input[3] = 19; Input[4] = 4711; Input[5] = 2;
                 Input[6] = 24; Input[7] = 5; Input[8] = 17; Input[10] = 60;
-                Holding[0] = address; Holding[1] = (ushort)type; Holding[2] = 1; Holding[3] = 103;
+                Holding[0] = address; Holding[1] = (ushort)type; Holding[2] = 302; Holding[3] = 103;
                 Holding[4] = 19; Holding[5] = 4711; Holding[6] = 2; Holding[7] = 24; Holding[8] = 5; Holding[9] = 17;
                 Holding[31] = 60; Holding[40] = 19200; Holding[41] = 2; Holding[42] = 1;
             }
@@ -51,9 +51,9 @@ namespace SensorStandIn
                     new[] { 10000, 10023 }, new[] { 20000, 20021 } };
                 foreach (int[] b in blocks)
                     for (int r = b[0]; r <= b[1]; r++) Input[r] = 0;
-                Input[0] = (ushort)type; Input[1] = 4; Input[4] = 1;
+                Input[0] = (ushort)type; Input[1] = 107; Input[4] = 1;
                 Input[41] = 17; Input[42] = 1234; Input[43] = 112; Input[44] = 3; Input[45] = address;
-                Input[100] = (ushort)type; Input[101] = 17; Input[102] = 1234; Input[104] = 112; Input[105] = 4;
+                Input[100] = (ushort)type; Input[101] = 17; Input[102] = 1234; Input[104] = 112; Input[105] = 107;
                 Input[106] = 4; Input[107] = 1; Input[114] = 1; Input[116] = 3;
                 Input[200] = 0x0fff; Input[201] = 0x0001; Input[202] = 1; Input[207] = 1;
                 Input[209] = 19200; Input[210] = 2; Input[211] = 8; Input[212] = 1; Input[213] = address;

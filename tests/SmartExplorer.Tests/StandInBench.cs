@@ -46,6 +46,7 @@ namespace SmartExplorer.Tests
         /// <summary>Connects MyModbus over TCP, as SsiThread.Driver_Open does.</summary>
         public static void ConnectTcp()
         {
+            Engine.Close();
             MyModbus.CreateModbusTcpClient("127.0.0.1", TcpPort);
             MyModbus.Socket.Open();
             MyModbus.Socket.ReadTimeout = 200;
@@ -55,6 +56,7 @@ namespace SmartExplorer.Tests
         /// <summary>Connects MyModbus over RTU at 19200 8E1, as SsiThread.Driver_Open does.</summary>
         public static void ConnectRtu()
         {
+            Engine.Close();
             MyModbus.CreateModbusRTU();
             MyModbus.Serial.PortName = ComPort;
             MyModbus.Serial.BaudRate = 19200;
