@@ -161,9 +161,9 @@ namespace SmartExplorer
                 case eDeviceType.SUVA:
                 case eDeviceType.SUVB:
                 case eDeviceType.SUVE:
-                case eDeviceType.sSUVA:
-                case eDeviceType.sSUVB:
-                case eDeviceType.sSUVE:
+                case eDeviceType.SUVA_V2:
+                case eDeviceType.SUVB_V2:
+                case eDeviceType.SUVE_V2:
                     {
                         boSUV_Sensor = true;
                         label10.Text = "+0.2 to 250 W/m²";
