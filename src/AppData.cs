@@ -44,6 +44,28 @@ namespace SmartExplorer
 		/// </summary>
 		public const int ALLOW_FEATURES_LEVEL2 = (0xFFFF);
 
+		/// <summary>
+		/// The features an application option allows, OR-ed into iAllowedFeatures: single
+		/// instrument mode allows everything, normal operation 0x0081 (Setup1 and Terminal).
+		/// </summary>
+		public enum eFeatureControl
+		{
+			NONE = 0,
+			SERVICE_LEVEL2 = ALLOW_FEATURES_LEVEL2,
+			VIEW_REALTIME_DATA = ENABLE_SETUP1,
+			DATA_LOGGING_ALLOWED = ENABLE_TERMINAL,
+			ADD_REMOVE_DEVICES = ENABLE_SETUP1
+		}
+
+		/// <summary>
+		/// The application option Form6 is shown for: 2 is the single-instrument view.
+		/// </summary>
+		public enum OperationalMode
+		{
+			NORMAL = 1,
+			SERVICE_LEVEL2 = 2
+		}
+
 		public const string strSoftwareVersion = "Smart Explorer";
 		public const string strPublisher = "Example Instruments";
 

@@ -41,7 +41,7 @@ namespace SmartExplorer
                 // a device or switching tabs.
                 if ((index >= 0) && (index < 10))
                 {
-                    if (SsiThread.Device[index].DeviceState != eDeviceState.NONE)
+                    if (SsiThread.Device[index].DeviceState != eDeviceState.NOT_ASSIGNED)
                     {
                         SelectDevice(index);
                     }

@@ -3,12 +3,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
-using ExplorerCommunication.CsvData;
-using ExplorerCommunication.Server;
-using ExplorerCommunication.Support;
-using ExplorerCommunication.Database;
-using ExplorerCommunication.Ssi;
-using ExplorerCommunication.Modbus;
 
 namespace SmartExplorer
 {
@@ -448,7 +442,7 @@ namespace SmartExplorer
 
             switch (AppSettings.iPasswordLevel)
             {
-                case ePasswordLevel.Advanced: case ePasswordLevel.Manufacturer: case ePasswordLevel.Administrator:
+                case ePasswordLevel.ServiceLevel: case ePasswordLevel.CalibrationLevel: case ePasswordLevel.ResearchLevel:
                     PasswordIsOK = true;
                     CheckPassword = AppSettings.iPasswordLevel;
                     break;
@@ -838,12 +832,12 @@ namespace SmartExplorer
             if (SsiThread.Device[idevice].DeviceState == eDeviceState.READY)
             {
                 // A write is tried at most twice; the loop stops at the first success.
-                while (iRetry > 0 && eError != eModbusError.NOERROR)
+                while (iRetry > 0 && eError != eModbusError.SUCCESS)
                 {
                     eError = MyModbus.WriteModbusCoil(byaddress, control, bovalue);
                     iRetry--;
                 }
-                if (eError != eModbusError.NOERROR)
+                if (eError != eModbusError.SUCCESS)
                 {
                     ShowDeviceErrorMessage("Modbus returned: " + ModbusErrorString.LookupModbusErrorMessage(eError));
                 }
@@ -864,12 +858,12 @@ namespace SmartExplorer
 
             if (SsiThread.Device[idevice].DeviceState == eDeviceState.READY)
             {
-                while (iRetry > 0 && eError != eModbusError.NOERROR)
+                while (iRetry > 0 && eError != eModbusError.SUCCESS)
                 {
                     eError = MyModbus.WriteModbusRegister(byaddress, register, uvalue);
                     iRetry--;
                 }
-                if (eError != eModbusError.NOERROR)
+                if (eError != eModbusError.SUCCESS)
                 {
                     ShowDeviceErrorMessage("Modbus returned: " + ModbusErrorString.LookupModbusErrorMessage(eError));
                 }

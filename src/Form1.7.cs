@@ -5,13 +5,6 @@ using System.Drawing;
 using System.IO;
 using System.IO.Ports;
 using System.Windows.Forms;
-using static APP.Logger;
-using static APP.Ports;
-using static APP.Device;
-using static APP.Property;
-using static APP.Class_Global;
-using static APP.Class_Serial;
-using static APP.FileOutputPanel;
 #pragma warning disable CA1416
 
 

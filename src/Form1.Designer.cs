@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
-using Smart.CmdSet;
 namespace SmartExplorer
 {
     public partial class Form1 : Form
@@ -611,6 +610,261 @@ namespace SmartExplorer
                 }
             }
             boPreventCellChangeEvents = false;
+        }
+
+        /*--------------------------------------------------------------------------------------*/
+        /*------------------------  Request Discrete Controls  ---------------------------------*/
+        /*--------------------------------------------------------------------------------------*/
+
+        private void OptionRequestLogicControls_Click(object sender, EventArgs e)
+        {
+            int iColIndex = 0;
+            int iRowIndex = 0;
+            int iCount = 0;
+            int iDev = SelectedDevice();
+            byte byAddress = SsiThread.Device[iDev].byModbusAddress;
+
+            boPreventCellChangeEvents = true;
+            if (OptionRequestLogicControls.Checked == true)
+            {
+                // allocate display rows
+                dataGridView1.RowCount = CmdLine.SSI_LOGIC_CONTROLS.LookupRegisters.Count() + 2;
+
+                // display column headers
+                ModbusState1.HeaderText = ModbusState2.HeaderText = "Read Only";
+
+                // clear table rows
+                ClearDatGrid();
+
+                if (isSmartSensor(iDev))
+                {
+                    // loop to populate the discrete inputs and coils
+                    while (iRowIndex < dataGridView1.RowCount && iCount < CmdLine.SSI_LOGIC_CONTROLS.LookupRegisters.Count())
+                    {
+                        if (iCount == (CmdLine.SSI_LOGIC_CONTROLS.LookupRegisters.Count() + 1) / 2)
+                        {
+                            iColIndex = 5;
+                            iRowIndex = 0;
+                        }
+                        dataGridView1[iColIndex, iRowIndex].Value = (int)CmdLine.SSI_LOGIC_CONTROLS.LookupRegisters[iCount].modbusControl;
+                        dataGridView1[iColIndex + 1, iRowIndex].Value = CmdLine.SSI_LOGIC_CONTROLS.LookupRegisters[iCount].getModbusName();
+
+                        dataGridView1[iColIndex + 2, iRowIndex].Value = CmdLine.GetInput(byAddress, CmdLine.SSI_LOGIC_CONTROLS.LookupRegisters[iCount].modbusControl, out strLogResult);
+                        dataGridView1[iColIndex + 3, iRowIndex].Value = !CmdLine.SSI_LOGIC_CONTROLS.LookupRegisters[iCount].boAllowUpdate;
+                        dataGridView1[iColIndex + 4, iRowIndex].Value = 0;
+                        dataGridView1[iColIndex + 2, iRowIndex].ReadOnly = dataGridView1[iColIndex + 4, iRowIndex].ReadOnly = !CmdLine.SSI_LOGIC_CONTROLS.LookupRegisters[iCount].boAllowUpdate;
+
+                        CommunicationLog.AppendText(strLogResult);
+                        iRowIndex++;
+                        iCount++;
+                    }
+                    dataGridView1[0, 0].Selected = true;
+                    SelectedDataRequest = eSelectedDataRequest.REQUEST_SSI_LOGIC_CONTROLS;
+                    ModbusRegisterTitle.Text = "[Smart Sensor]  Discrete Controls";
+                }
+                else if (isDustIQ(iDev))
+                {
+                    dataGridView1[1, 0].Value = "NOT SUPPORTED";
+                }
+                else
+                {
+                    AppData.ShowMessageBoxDeviceNotReady();
+                }
+            }
+            boPreventCellChangeEvents = false;
+        }
+
+        /*--------------------------------------------------------------------------------------*/
+        /*------------------------  Request Floating Point Data  -------------------------------*/
+        /*--------------------------------------------------------------------------------------*/
+
+        /// <summary>The float registers of the U_/F_/FL_ blocks of eModbusRegisters.</summary>
+        private static readonly eModbusRegisters[] FloatingPointRegisters = ((eModbusRegisters[])Enum.GetValues(typeof(eModbusRegisters)))
+            .Where(register => register.ToString().StartsWith("F_") || register.ToString().StartsWith("FL_")).ToArray();
+
+        private void OptionRequestFloatingPoint_Click(object sender, EventArgs e)
+        {
+            int iColIndex = 0;
+            int iRowIndex = 0;
+            int iCount = 0;
+            int iDev = SelectedDevice();
+            byte byAddress = SsiThread.Device[iDev].byModbusAddress;
+
+            boPreventCellChangeEvents = true;
+            if (OptionRequestFloatingPoint.Checked == true)
+            {
+                // allocate display rows
+                dataGridView1.RowCount = FloatingPointRegisters.Count() + 2;
+
+                // display column headers
+                ModbusState1.HeaderText = ModbusState2.HeaderText = "Read Only";
+
+                // clear table rows
+                ClearDatGrid();
+
+                if (isSmartSensor(iDev))
+                {
+                    // loop to populate floating point data
+                    while (iRowIndex < dataGridView1.RowCount && iCount < FloatingPointRegisters.Count())
+                    {
+                        if (iCount == (FloatingPointRegisters.Count() + 1) / 2)
+                        {
+                            iColIndex = 5;
+                            iRowIndex = 0;
+                        }
+                        dataGridView1[iColIndex, iRowIndex].Value = (int)FloatingPointRegisters[iCount];
+                        dataGridView1[iColIndex + 1, iRowIndex].Value = FloatingPointRegisters[iCount].ToString();
+
+                        dataGridView1[iColIndex + 2, iRowIndex].Value = CmdLine.GetInputRegister(byAddress, FloatingPointRegisters[iCount], CmdLine.eArgTypes.TFLOAT, out strLogResult);
+                        dataGridView1[iColIndex + 3, iRowIndex].Value = true;
+                        dataGridView1[iColIndex + 4, iRowIndex].Value = 0;
+                        dataGridView1[iColIndex + 2, iRowIndex].ReadOnly = dataGridView1[iColIndex + 4, iRowIndex].ReadOnly = true;
+
+                        CommunicationLog.AppendText(strLogResult);
+                        iRowIndex++;
+                        iCount++;
+                    }
+                    dataGridView1[0, 0].Selected = true;
+                    SelectedDataRequest = eSelectedDataRequest.REQUEST_SSI_FLOATING_POINT_DATA;
+                    ModbusRegisterTitle.Text = "[Smart Sensor]  Floating Point Data";
+                }
+                else if (isDustIQ(iDev))
+                {
+                    dataGridView1[1, 0].Value = "NOT SUPPORTED";
+                }
+                else
+                {
+                    AppData.ShowMessageBoxDeviceNotReady();
+                }
+            }
+            boPreventCellChangeEvents = false;
+        }
+
+        /*--------------------------------------------------------------------------------------*/
+        /*------------------------  Edit and Update Values  ------------------------------------*/
+        /*--------------------------------------------------------------------------------------*/
+
+        private void ClearDatGrid()
+        {
+            foreach (DataGridViewRow row in dataGridView1.Rows)
+            {
+                foreach (DataGridViewCell cell in row.Cells)
+                {
+                    cell.Value = null;
+                    cell.ReadOnly = false;
+                }
+            }
+        }
+
+        private void dataGridView1_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        {
+            // A check box click is committed at once, so CellValueChanged sees it.
+            if (dataGridView1.IsCurrentCellDirty)
+                dataGridView1.CommitEdit(DataGridViewDataErrorContexts.Commit);
+        }
+
+        private void dataGridView1_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            // An edited value marks the Update box of its row.
+            if (!boPreventCellChangeEvents && e.RowIndex >= 0 && (e.ColumnIndex == 2 || e.ColumnIndex == 7))
+                dataGridView1[e.ColumnIndex + 2, e.RowIndex].Value = true;
+        }
+
+        /// <summary>The table of the page SelectedDataRequest names; null for a page with none.</summary>
+        private CmdLine.CmdTable<eModbusRegisters, eModbusControls> SelectedTable()
+        {
+            switch (SelectedDataRequest)
+            {
+                case eSelectedDataRequest.REQUEST_SSI_FACTORY_DATA: return CmdLine.SSI_FACTORY_DATA;
+                case eSelectedDataRequest.REQUEST_SSI_CONFIG_DATA: return CmdLine.SSI_CONFIG_DATA;
+                case eSelectedDataRequest.REQUEST_SSI_CALIBRATION_RECORD_SENSOR1: return CmdLine.SSI_CALIBRATION_RECORD1;
+                case eSelectedDataRequest.REQUEST_SSI_CALIBRATION_HISTORY_RECORD_SENSOR1: return CmdLine.SSI_CALIBRATION_HISTORY_RECORD1;
+                case eSelectedDataRequest.REQUEST_SSI_AUX_CALIBRATION_RECORD: return CmdLine.SSI_AUX_CALIBRATION_RECORD;
+                case eSelectedDataRequest.REQUEST_SSI_FILTER_RECORDS: return CmdLine.SSI_FILTER_RECORDS;
+                case eSelectedDataRequest.REQUEST_SSI_REALTIME_DATA: return CmdLine.SSI_REALTIME_DATA;
+                case eSelectedDataRequest.REQUEST_SSI_LOGIC_CONTROLS: return CmdLine.SSI_LOGIC_CONTROLS;
+                default: return null;
+            }
+        }
+
+        private void CmdUpdateSelected_Click(object sender, EventArgs e)
+        {
+            byte byAddress = SsiThread.Device[SelectedDevice()].byModbusAddress;
+            CmdLine.CmdTable<eModbusRegisters, eModbusControls> table = SelectedTable();
+
+            for (int iRowIndex = 0; table != null && iRowIndex < dataGridView1.RowCount; iRowIndex++)
+            {
+                for (int iColIndex = 0; iColIndex <= 5; iColIndex += 5)
+                {
+                    if (!(dataGridView1[iColIndex + 4, iRowIndex].Value is bool) || !(bool)dataGridView1[iColIndex + 4, iRowIndex].Value || dataGridView1[iColIndex, iRowIndex].Value == null)
+                        continue;
+                    int iNumber = (int)dataGridView1[iColIndex, iRowIndex].Value;
+                    string strValue = Convert.ToString(dataGridView1[iColIndex + 2, iRowIndex].Value);
+                    if (SelectedDataRequest == eSelectedDataRequest.REQUEST_SSI_LOGIC_CONTROLS)
+                    {
+                        eModbusError eError = MyModbus.WriteModbusCoil(byAddress, (eModbusControls)iNumber, strValue.Trim() == "1");
+                        CommunicationLog.AppendText("> Write coil " + iNumber.ToString() + " " + ((eModbusControls)iNumber).ToString() + " @" + byAddress.ToString() + " = " + strValue + " : " + eError.ToString() + "\r\n");
+                    }
+                    else
+                    {
+                        CmdLine.CmdEntry<eModbusRegisters, eModbusControls> entry = table.LookupRegisters.First(register => (int)register.modbusRegister == iNumber);
+                        CmdLine.SetHoldingRegister(byAddress, entry.modbusRegister, entry.argTyp, strValue, out strLogResult);
+                        CommunicationLog.AppendText(strLogResult);
+                    }
+                }
+            }
+
+            // read the page again
+            switch (SelectedDataRequest)
+            {
+                case eSelectedDataRequest.REQUEST_SSI_FACTORY_DATA: OptionRequestFactoryData_Click(sender, e); break;
+                case eSelectedDataRequest.REQUEST_SSI_CONFIG_DATA: OptionRequestConfigData_Click(sender, e); break;
+                case eSelectedDataRequest.REQUEST_SSI_CALIBRATION_RECORD_SENSOR1: OptionRequestCalibrationRecord1_Click(sender, e); break;
+                case eSelectedDataRequest.REQUEST_SSI_AUX_CALIBRATION_RECORD: OptionRequestCalibrationRecordAuxSensors_Click(sender, e); break;
+                case eSelectedDataRequest.REQUEST_SSI_FILTER_RECORDS: OptionRequestFilterRecords_Click(sender, e); break;
+                case eSelectedDataRequest.REQUEST_SSI_REALTIME_DATA: OptionRequestRealTimeData_Click(sender, e); break;
+                case eSelectedDataRequest.REQUEST_SSI_LOGIC_CONTROLS: OptionRequestLogicControls_Click(sender, e); break;
+            }
+        }
+
+        private void CmdClearAllValues_CheckedChanged(object sender, EventArgs e)
+        {
+            // Clears the Update marks of the page.
+            if (CmdClearAllValues.Checked)
+            {
+                foreach (DataGridViewRow row in dataGridView1.Rows)
+                {
+                    if (row.Cells[4].Value is bool) row.Cells[4].Value = false;
+                    if (row.Cells[9].Value is bool) row.Cells[9].Value = false;
+                }
+                CmdClearAllValues.Checked = false;
+            }
+        }
+
+        /*--------------------------------------------------------------------------------------*/
+        /*------------------------  Terminal and Statistics  -----------------------------------*/
+        /*--------------------------------------------------------------------------------------*/
+
+        int iLogSplitterDistance = 0;
+
+        private void CmdShowLog_CheckedChanged(object sender, EventArgs e)
+        {
+            // "Expand Log" gives the log pane all but the smallest register pane, and restores it.
+            if (CmdShowLog.Checked)
+            {
+                iLogSplitterDistance = splitContainer1.SplitterDistance;
+                splitContainer1.SplitterDistance = splitContainer1.Panel1MinSize;
+            }
+            else if (iLogSplitterDistance > 0)
+            {
+                splitContainer1.SplitterDistance = iLogSplitterDistance;
+            }
+        }
+
+        private void CmdClearStatistics_Click(object sender, EventArgs e)
+        {
+            LogPowerStatisics.Clear();
+            loTotalNrOfErrors = 0;
         }
     }
 }

@@ -3,8 +3,6 @@ using System.IO;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Threading;
-using LoggerLib;
-using CommTemplate;
 
 
 namespace SmartExplorer
@@ -12,6 +10,7 @@ namespace SmartExplorer
     public partial class Form1 : Form
     {
         Bitmap memoryImage;
+        Logger LogFile = new Logger();
 
         int iEnabledFeatures = 0;
         int iAllowedFeatures = 0;

@@ -5,6 +5,19 @@ namespace SmartExplorer
 	/// The numeric values are explicit, so new errors should take unused numbers rather than be
 	/// inserted in between.
 	/// </summary>
+	/// <summary>
+	/// In the order of the ChartTimeBase combo items.
+	/// </summary>
+	public enum eChartTimeBase
+	{
+		TIMEBASE_CONTINEOUS,
+		TIMEBASE_ONE_MINUTE,
+		TIMEBASE_15_MINUTES,
+		TIMEBASE_ONE_HOUR,
+		TIMEBASE_12_HOURS,
+		TIMEBASE_ONE_DAY
+	}
+
 	public enum eDeviceError
 	{
 		SUCCESS = 0,
@@ -699,6 +712,26 @@ namespace SmartExplorer
 		ServiceLevel = 4,
 		CalibrationLevel = 5,
 		ResearchLevel = 6
+	}
+
+	/// <summary>
+	/// The register page shown in the grid of the Setup page.
+	/// </summary>
+	public enum eSelectedDataRequest
+	{
+		INVALID_REQUEST,
+		REQUEST_SSI_FACTORY_DATA,
+		REQUEST_SSI_CONFIG_DATA,
+		REQUEST_SSI_CALIBRATION_RECORD_SENSOR1,
+		REQUEST_SSI_CALIBRATION_HISTORY_RECORD_SENSOR1,
+		REQUEST_SSI_AUX_CALIBRATION_RECORD,
+		REQUEST_SSI_FILTER_RECORDS,
+		REQUEST_SSI_REALTIME_DATA,
+		REQUEST_SSI_LOGIC_CONTROLS,
+		REQUEST_SSI_FLOATING_POINT_DATA,
+		REQUEST_DUSTIQ_FACTORY_DATA,
+		REQUEST_DUSTIQ_CONFIG_DATA,
+		REQUEST_DUSTIQ_REALTIME_DATA
 	}
 
 	public enum eServerState

@@ -128,3 +128,51 @@ namespace SmartExplorer.Tests
         }
     }
 }
+
+namespace SmartExplorer.Tests
+{
+    /// <summary>The main window, started as Program.Main starts it.</summary>
+    public static class Window
+    {
+        /// <summary>
+        /// Writes a workspace file with the given lines (the stand-in's TCP port in place of
+        /// PORT), passes it as Program.Main passes "directory file", shows Form1 and pumps.
+        /// </summary>
+        public static Form1 Open(params string[] workspace)
+        {
+            Bench.StandIn.ToString();
+            string directory = Path.Combine(Path.GetTempPath(), "win" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(directory);
+            File.WriteAllLines(Path.Combine(directory, "test.wsp"), Array.ConvertAll(workspace, line => line.Replace("PORT", Bench.TcpPort.ToString())));
+            Program.strWorspaceDirectory = directory;
+            Program.strWorspaceFileName = "test.wsp";
+            Form1 form = new Form1();
+            form.Show();
+            Pump(() => true, 1);
+            return form;
+        }
+
+        /// <summary>Pumps the window's messages (and so its timers) until the condition holds.</summary>
+        public static bool Pump(Func<bool> until, int seconds = 30)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            do
+            {
+                System.Windows.Forms.Application.DoEvents();
+                if (until()) return true;
+                Thread.Sleep(20);
+            } while (DateTime.Now < end);
+            return until();
+        }
+
+        public static T Find<T>(System.Windows.Forms.Control form, string name) where T : System.Windows.Forms.Control
+        {
+            return (T)form.Controls.Find(name, true)[0];
+        }
+
+        public static string Text(System.Windows.Forms.Control form, string name)
+        {
+            return Find<System.Windows.Forms.Control>(form, name).Text;
+        }
+    }
+}
