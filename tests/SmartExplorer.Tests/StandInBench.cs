@@ -152,6 +152,17 @@ namespace SmartExplorer.Tests
             return form;
         }
 
+        /// <summary>
+        /// Ends a test's window without closing it: closing stops the engine thread, which can
+        /// start only once in a process. Its timers are stopped, as the form does not dispose them.
+        /// </summary>
+        public static void Dispose(Form1 form)
+        {
+            foreach (string timer in new[] { "timer1", "timer2" })
+                ((System.Windows.Forms.Timer)form.GetType().GetField(timer, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form)).Enabled = false;
+            form.Dispose();
+        }
+
         /// <summary>Pumps the window's messages (and so its timers) until the condition holds.</summary>
         public static bool Pump(Func<bool> until, int seconds = 30)
         {
@@ -165,13 +176,51 @@ namespace SmartExplorer.Tests
             return until();
         }
 
-        public static T Find<T>(System.Windows.Forms.Control form, string name) where T : System.Windows.Forms.Control
+        /// <summary>
+        /// Answers the next modal dialog of type T as a user would, from a timer, since its
+        /// ShowDialog blocks the caller.
+        /// </summary>
+        public static void OnDialog<T>(Action<T> answer) where T : System.Windows.Forms.Form
         {
-            return (T)form.Controls.Find(name, true)[0];
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (sender, e) =>
+            {
+                foreach (System.Windows.Forms.Form open in System.Windows.Forms.Application.OpenForms)
+                {
+                    if (open is T && open.Visible)
+                    {
+                        timer.Dispose();
+                        answer((T)open);
+                        return;
+                    }
+                }
+            };
+            timer.Start();
         }
 
+        /// <summary>
+        /// A control by name; one on a page that the login level has taken out of the window is
+        /// found through the form's field.
+        /// </summary>
+        public static T Find<T>(System.Windows.Forms.Control form, string name) where T : System.Windows.Forms.Control
+        {
+            System.Windows.Forms.Control[] controls = form.Controls.Find(name, true);
+            if (controls.Length > 0) return (T)controls[0];
+            return (T)form.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+        }
+
+        /// <summary>Clicks a control that has no PerformClick, such as a label.</summary>
+        public static void Click(System.Windows.Forms.Control form, string name)
+        {
+            typeof(System.Windows.Forms.Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(Find<System.Windows.Forms.Control>(form, name), new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>The text of a control, or of a status-bar item, by name.</summary>
         public static string Text(System.Windows.Forms.Control form, string name)
         {
+            System.Reflection.FieldInfo field = form.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            if (field != null && field.GetValue(form) is System.Windows.Forms.ToolStripItem) return ((System.Windows.Forms.ToolStripItem)field.GetValue(form)).Text;
             return Find<System.Windows.Forms.Control>(form, name).Text;
         }
     }

@@ -18,7 +18,7 @@ namespace SmartExplorer.Tests
                 Assert.InRange(radiation(), 250, 950);
                 Assert.Equal("17-1234", Window.Text(form, "ModbusAddress01"));
             }
-            finally { form.Dispose(); }
+            finally { Window.Dispose(form); }
         }
     }
 }
