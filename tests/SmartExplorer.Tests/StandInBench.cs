@@ -148,8 +148,32 @@ namespace SmartExplorer.Tests
             Program.strWorspaceFileName = "test.wsp";
             Form1 form = new Form1();
             form.Show();
+            CloseStrayDialogs();
             Pump(() => true, 1);
             return form;
+        }
+
+        static System.Windows.Forms.Timer strayDialogs;
+
+        /// <summary>
+        /// Closes a dialog that no test answers (one still open at two ticks 5 s apart), so that a
+        /// test fails on its own checks instead of hanging.
+        /// </summary>
+        static void CloseStrayDialogs()
+        {
+            if (strayDialogs != null) return;
+            System.Collections.Generic.List<System.Windows.Forms.Form> seen = new System.Collections.Generic.List<System.Windows.Forms.Form>();
+            strayDialogs = new System.Windows.Forms.Timer { Interval = 5000 };
+            strayDialogs.Tick += (sender, e) =>
+            {
+                System.Collections.Generic.List<System.Windows.Forms.Form> open = new System.Collections.Generic.List<System.Windows.Forms.Form>();
+                foreach (System.Windows.Forms.Form form in System.Windows.Forms.Application.OpenForms)
+                    if (!(form is Form1) && form.Visible) open.Add(form);
+                foreach (System.Windows.Forms.Form form in open)
+                    if (seen.Contains(form)) form.Close();
+                seen = open;
+            };
+            strayDialogs.Start();
         }
 
         /// <summary>
