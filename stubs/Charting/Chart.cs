@@ -125,8 +125,8 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
             Series[] shown = Series.Where(s => s.Enabled && s.Points.Count > 0).ToArray();
             double min1, max1, min2, max2;
-            Range(area.AxisY, shown.Where(s => s.YAxisType == AxisType.Primary).SelectMany(s => s.Points.Select(p => p.YValues[0])).ToArray(), out min1, out max1);
-            Range(area.AxisY2, shown.Where(s => s.YAxisType == AxisType.Secondary).SelectMany(s => s.Points.Select(p => p.YValues[0])).ToArray(), out min2, out max2);
+            Range(area.AxisY, shown.Where(s => s.YAxisType == AxisType.Primary).SelectMany(s => s.Points.Select(p => p.YValues[0])).Where(y => !double.IsNaN(y)).ToArray(), out min1, out max1);
+            Range(area.AxisY2, shown.Where(s => s.YAxisType == AxisType.Secondary).SelectMany(s => s.Points.Select(p => p.YValues[0])).Where(y => !double.IsNaN(y)).ToArray(), out min2, out max2);
             g.DrawString(max1.ToString("G4"), Font, Brushes.Black, 5, plot.Top);
             g.DrawString(min1.ToString("G4"), Font, Brushes.Black, 5, plot.Bottom - Font.Height);
             if (Titles.Count > 0) g.DrawString(Titles[0].Text, Font, Brushes.Black, 5, plot.Top + plot.Height / 2);
@@ -140,14 +140,21 @@ namespace System.Windows.Forms.DataVisualization.Charting
                 Color color = BrightPalette[i % BrightPalette.Length];
                 bool secondary = series.YAxisType == AxisType.Secondary;
                 double min = secondary ? min2 : min1, max = secondary ? max2 : max1;
-                PointF[] line = series.Points.Select((p, n) => new PointF(
-                    plot.Left + (count > 1 ? n * plot.Width / (float)(count - 1) : 0),
-                    plot.Bottom - (float)((Math.Min(Math.Max(p.YValues[0], min), max) - min) / (max - min) * plot.Height))).ToArray();
                 using (Pen pen = new Pen(color, series.BorderWidth))
                 {
                     if (series.BorderDashStyle == ChartDashStyle.Dash) pen.DashStyle = DashStyle.Dash;
-                    if (line.Length > 1) g.DrawLines(pen, line);
-                    else if (line.Length == 1) g.DrawEllipse(pen, line[0].X - 2, line[0].Y - 2, 4, 4);
+                    // A NaN value leaves a gap in the line.
+                    PointF? last = null;
+                    for (int n = 0; n < series.Points.Count; n++)
+                    {
+                        double y = series.Points[n].YValues[0];
+                        if (double.IsNaN(y)) { last = null; continue; }
+                        PointF point = new PointF(plot.Left + (count > 1 ? n * plot.Width / (float)(count - 1) : 0),
+                            plot.Bottom - (float)((Math.Min(Math.Max(y, min), max) - min) / (max - min) * plot.Height));
+                        if (last.HasValue) g.DrawLine(pen, last.Value, point);
+                        else g.DrawEllipse(pen, point.X - 2, point.Y - 2, 4, 4);
+                        last = point;
+                    }
                 }
                 if (series.Points.Count > 0)
                 {

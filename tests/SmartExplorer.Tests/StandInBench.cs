@@ -141,6 +141,7 @@ namespace SmartExplorer.Tests
         public static Form1 Open(params string[] workspace)
         {
             Bench.StandIn.ToString();
+            Engine.Close();   // so that the devices' states are the new window's
             string directory = Path.Combine(Path.GetTempPath(), "win" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(directory);
             File.WriteAllLines(Path.Combine(directory, "test.wsp"), Array.ConvertAll(workspace, line => line.Replace("PORT", Bench.TcpPort.ToString())));
@@ -211,7 +212,7 @@ namespace SmartExplorer.Tests
             {
                 foreach (System.Windows.Forms.Form open in System.Windows.Forms.Application.OpenForms)
                 {
-                    if (open is T && open.Visible)
+                    if (open is T && !(open is Form1) && open.Visible)
                     {
                         timer.Dispose();
                         answer((T)open);
