@@ -2015,7 +2015,8 @@ namespace SmartExplorer
             {
                 try
                 {
-                    MyModbus.Serial.ReadExisting();
+                    // Stale input is dropped before the message (ReadExisting blocks under Mono on an empty port).
+                    MyModbus.Serial.DiscardInBuffer();
                     MyModbus.Serial.Write(strmessage);
 
                     // The pause is the message length plus 10 ms. The 12-character

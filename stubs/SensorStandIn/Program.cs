@@ -158,8 +158,9 @@ namespace SensorStandIn
             if (IsDustIQ)
             {
                 if (coil > 9) return 2;
-                if (coil == 3 || coil == 6) ApplyConfig();
                 if (coil == 0 || coil == 1) Input[33] = (ushort)(value ? coil + 2 : 0);
+                // Apply configuration and reset: the device restarts on its new settings.
+                if (coil == 3 || coil == 6) { ApplyConfig(); Input[33] = 0; }
                 return 0;
             }
             if (coil >= Bits.Length) return 2;
@@ -169,8 +170,14 @@ namespace SensorStandIn
                 case 10: Input[3] = 0; Input[26] = 0; Bits[10] = false; break;
                 case 12: Input[2] = (ushort)(value ? 2 : 0); break;
                 case 13: Input[2] = (ushort)(value ? 3 : 0); break;
-                case 16: ApplyConfig(); Bits[16] = false; break;
-                case 17: ApplyConfig(); Input[2] = 0; Input[30]++; Bits[17] = false; break;
+                case 16:
+                case 17:
+                    // Update configuration and restart: the device restarts on its new settings.
+                    ApplyConfig();
+                    Input[2] = 0;
+                    Input[30]++;
+                    Bits[12] = Bits[13] = Bits[16] = Bits[17] = false;
+                    break;
                 case 29:
                     // Recall: the record numbered in register 40 (0 = newest) is loaded, and the
                     // device reports itself busy (mode 6) while it is; a record it does not have

@@ -43,6 +43,13 @@ namespace SmartExplorer.Tests
 
         public static SimDevice Device(int index) { return StandIn.Slave.Devices[index]; }
 
+        /// <summary>Puts fresh devices in place, after a test that reconfigured them.</summary>
+        public static void ResetDevices()
+        {
+            StandIn.Slave.Devices[0] = new SimDevice(1, 618);
+            StandIn.Slave.Devices[1] = new SimDevice(2, 800);
+        }
+
         /// <summary>Connects MyModbus over TCP, as SsiThread.Driver_Open does.</summary>
         public static void ConnectTcp()
         {
@@ -232,6 +239,19 @@ namespace SmartExplorer.Tests
             System.Windows.Forms.Control[] controls = form.Controls.Find(name, true);
             if (controls.Length > 0) return (T)controls[0];
             return (T)form.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+        }
+
+        /// <summary>Clicks a menu item of the window.</summary>
+        public static void Menu(Form1 form, string name)
+        {
+            ((System.Windows.Forms.ToolStripMenuItem)form.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form)).PerformClick();
+        }
+
+        /// <summary>Presses the button with this text in a dialog, such as a message box's OK.</summary>
+        public static void Press(System.Windows.Forms.Form dialog, string text)
+        {
+            foreach (System.Windows.Forms.Control control in dialog.Controls)
+                if (control is System.Windows.Forms.Button && control.Text == text) ((System.Windows.Forms.Button)control).PerformClick();
         }
 
         /// <summary>Clicks a control that has no PerformClick, such as a label.</summary>
