@@ -9,9 +9,22 @@ using SmartExplorer;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
+[assembly: TestCollectionOrderer("SmartExplorer.Tests.ClosingLast", "SmartExplorer.Tests")]
 
 namespace SmartExplorer.Tests
 {
+    /// <summary>
+    /// Runs the "Closing" collection last: closing the window stops the engine thread, which
+    /// cannot start again in the same process.
+    /// </summary>
+    public class ClosingLast : Xunit.ITestCollectionOrderer
+    {
+        public System.Collections.Generic.IEnumerable<Xunit.Abstractions.ITestCollection> OrderTestCollections(System.Collections.Generic.IEnumerable<Xunit.Abstractions.ITestCollection> collections)
+        {
+            return System.Linq.Enumerable.OrderBy(collections, collection => collection.DisplayName.Contains("Closing") ? 1 : 0);
+        }
+    }
+
     /// <summary>
     /// One stand-in for the whole run: a smart sensor (type 618) at address 1 and a DustIQ at
     /// address 2, over Modbus TCP on a free loopback port and over Modbus RTU on a socat pty whose
@@ -147,13 +160,19 @@ namespace SmartExplorer.Tests
         /// </summary>
         public static Form1 Open(params string[] workspace)
         {
-            Bench.StandIn.ToString();
-            Engine.Close();   // so that the devices' states are the new window's
             string directory = Path.Combine(Path.GetTempPath(), "win" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(directory);
             File.WriteAllLines(Path.Combine(directory, "test.wsp"), Array.ConvertAll(workspace, line => line.Replace("PORT", Bench.TcpPort.ToString())));
+            return Start(directory, "test.wsp");
+        }
+
+        /// <summary>Starts the window with a workspace file, as "SmartExplorer.exe directory file" does.</summary>
+        public static Form1 Start(string directory, string file)
+        {
+            Bench.StandIn.ToString();
+            Engine.Close();   // so that the devices' states are the new window's
             Program.strWorspaceDirectory = directory;
-            Program.strWorspaceFileName = "test.wsp";
+            Program.strWorspaceFileName = file;
             Form1 form = new Form1();
             form.Show();
             CloseStrayDialogs();
