@@ -6,4 +6,4 @@ top=$(cd "$(dirname "$0")/.." && pwd)
 mkdir -p "$top/stubs/bin"
 gcc -shared -fPIC -o "$top/stubs/bin/ptyshim.so" "$top/stubs/ptyshim.c" -ldl
 export MONO_IOMAP=all LD_PRELOAD="$top/stubs/bin/ptyshim.so"
-xvfb-run -a dotnet test "$top/tests/SmartExplorer.Tests" "$@"
+xvfb-run -a -s "-screen 0 1600x1200x24" dotnet test "$top/tests/SmartExplorer.Tests" "$@"
