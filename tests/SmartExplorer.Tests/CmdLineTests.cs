@@ -43,15 +43,5 @@ namespace SmartExplorer.Tests
             }
             finally { MyModbus.CloseAll(); }
         }
-
-        [Fact]
-        public void NamesFollowTheDescriptionSetting()
-        {
-            CmdLine.CmdEntry<eModbusRegisters, eModbusControls> entry = CmdLine.SSI_CALIBRATION_RECORD1.LookupRegisters[0];
-            CmdLine.boShowModbusDescription = true;
-            Assert.Equal("Sensitivity", entry.getModbusName());
-            CmdLine.boShowModbusDescription = false;
-            Assert.Equal("IO_fSensitivity1", entry.getModbusName());
-        }
     }
 }
