@@ -161,14 +161,14 @@ namespace SmartExplorer
                     RequestSSIConfigData(byAddress);
                     dataGridView1[0, 0].Selected = true;
                     SelectedDataRequest = eSelectedDataRequest.REQUEST_SSI_CONFIG_DATA;
-                    ModbusRegisterTitle.Text = "[Smart Sensor]  Factory Data";
+                    ModbusRegisterTitle.Text = "[Smart Sensor]  Configuration Data";
                 }
                 else if (isDustIQ(iDev))
                 {
                     RequestDUSTIQConfigData(byAddress);
                     dataGridView1[0, 0].Selected = true;
                     SelectedDataRequest = eSelectedDataRequest.REQUEST_DUSTIQ_CONFIG_DATA;
-                    ModbusRegisterTitle.Text = "[DUSTIQ]  Factory Data";
+                    ModbusRegisterTitle.Text = "[DUSTIQ]  Configuration Data";
                 }
                 else
                 {

@@ -2,10 +2,6 @@ namespace SmartExplorer
 {
 
 	/// <summary>
-	/// The numeric values are explicit, so new errors should take unused numbers rather than be
-	/// inserted in between.
-	/// </summary>
-	/// <summary>
 	/// In the order of the ChartTimeBase combo items.
 	/// </summary>
 	public enum eChartTimeBase
@@ -18,6 +14,10 @@ namespace SmartExplorer
 		TIMEBASE_ONE_DAY
 	}
 
+	/// <summary>
+	/// The numeric values are explicit, so new errors should take unused numbers rather than be
+	/// inserted in between.
+	/// </summary>
 	public enum eDeviceError
 	{
 		SUCCESS = 0,

@@ -19,4 +19,8 @@ pids="$pids $!"
 sleep 1
 [ $# -gt 0 ] || set -- "$top/stubs" standin.wsp
 [ $# -gt 1 ] || set -- "$top/stubs" "$1"
-MONO_IOMAP=all LD_PRELOAD="$top/stubs/bin/ptyshim.so" mono "$top/src/bin/Debug/net48/SmartExplorer.exe" "$@"
+exe="$top/src/bin/Debug/net48/SmartExplorer.exe"
+MONO_IOMAP=all LD_PRELOAD="$top/stubs/bin/ptyshim.so" mono "$exe" "$@"
+# File > Restart, Setup > Update and Reset Workspace relaunch the program as a new process: keep
+# the stand-ins up until no process runs it.
+while pgrep -f -- "$exe" >/dev/null; do sleep 1; done

@@ -40,6 +40,7 @@ namespace SmartExplorer.Tests
             {
                 Assert.Equal("1234", Page(form, "OptionRequestFactoryData")((int)eModbusRegisters.IO_woSerialNumber));
                 Assert.Equal("19200", Page(form, "OptionRequestConfigData")((int)eModbusRegisters.IO_woDefaultBaudRate));
+                Assert.Equal("[Smart Sensor]  Configuration Data", Window.Text(form, "ModbusRegisterTitle"));
                 Assert.Equal("10.05", Page(form, "OptionRequestCalibrationRecord1")((int)eModbusRegisters.IO_fSensitivity1));
                 Assert.Equal("0", Page(form, "OptionRequestCalibrationRecordAuxSensors")((int)eModbusRegisters.IO_fSensitivityT));
                 Assert.Equal("1", Page(form, "OptionRequestFilterRecords")((int)eModbusRegisters.IO_fConstF0));
