@@ -32,16 +32,16 @@ namespace SmartExplorer
         public static string DataFormatString(int idatabits, char cparity, int istopbits)
         {
             string sparity = ParityToStr(cparity);
-            // Example: (8, 'e', 1) gives "8 bits - even - 1 stopbit". The word "stopbit" stays
-            // singular whatever the count.
-            string result = idatabits.ToString() + " bits - " + sparity + " - " + istopbits.ToString() + " stopbit";
+            // Example: (8, 'e', 1) gives "8 bits - even - 1 stopbit", and 2 stop bits give
+            // "stopbits", as in strSupportedDataFormats.
+            string result = idatabits.ToString() + " bits - " + sparity + " - " + istopbits.ToString() + (istopbits > 1 ? " stopbits" : " stopbit");
             return result;
         }
 
         public static string DataFormatString(ushort idatabits, ushort iparity, ushort istopbits)
         {
             string sparity = ParityToStr(iparity);
-            string result = idatabits.ToString() + " bits - " + sparity + " - " + istopbits.ToString() + " stopbit";
+            string result = idatabits.ToString() + " bits - " + sparity + " - " + istopbits.ToString() + (istopbits > 1 ? " stopbits" : " stopbit");
             return result;
         }
     }

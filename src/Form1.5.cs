@@ -772,7 +772,7 @@ namespace SmartExplorer
                                 string s = "none";
                                 if (SsiThread.cParity == 'O') s = "odd";
                                 else if (SsiThread.cParity == 'E') s = "even";
-                                SelectedParity.Text = SsiThread.iDataBits.ToString() + " bits - " + s + " - " + SsiThread.iStopBits.ToString() + " stopbit";
+                                SelectedParity.Text = SsiThread.iDataBits.ToString() + " bits - " + s + " - " + SsiThread.iStopBits.ToString() + (SsiThread.iStopBits > 1 ? " stopbits" : " stopbit");
                             }
                             else
                             {

@@ -170,9 +170,8 @@ namespace SmartExplorer
 
                 int rx_count = ucount + ucount + 5;
 
-                // rx_count keeps the RTU size, which includes 2 CRC bytes that TCP never sends.
-                // The second Read may wait for bytes that don't come, or return fewer without a
-                // length check.
+                // rx_count keeps the RTU size, which includes 2 CRC bytes that TCP never sends;
+                // InvokeRequest reads rx_count - 2 bytes.
                 if (InvokeRequest(bymodbusID, tx_buffer, RxBuffer, 12, rx_count+6) == eModbusError.SUCCESS)
                 {
                     for (int index = 0; index < ucount; index++)
@@ -342,11 +341,14 @@ namespace SmartExplorer
                     // from the addressed unit, and the exception bit is clear.
                     if ((tx_buffer[0] == rx_buffer[0]) && (tx_buffer[1] == rx_buffer[1]) && (rx_buffer[6] == bymodbusID) && ((rx_buffer[7] & 0x80) == 0) && (byte_count == 9))
                     {
-                        byte_count += MySocket.Read(rx_buffer, byte_count, rx_count - byte_count);//wait for rx_count bytes
+                        // TCP sends no CRC, so the frame is rx_count - 2 bytes. A reply that comes
+                        // in several segments is read until all of it is in; one that ends early
+                        // is not a success.
+                        int received = 1;
+                        while ((byte_count < rx_count - 2) && (received > 0))
+                            byte_count += received = MySocket.Read(rx_buffer, byte_count, rx_count - 2 - byte_count);//wait for rx_count - 2 bytes
 
-                        // The result is success whatever the second Read returns. Nothing checks
-                        // that the full count arrived.
-                        emb = eModbusError.SUCCESS;
+                        emb = (byte_count == rx_count - 2) ? eModbusError.SUCCESS : eModbusError.REQUEST_FAILED;
                     }
                     else if ((rx_buffer[7] & 0x80) != 0 && (byte_count == 9)) 
                     {
@@ -371,7 +373,7 @@ namespace SmartExplorer
 
                         if (++repeats > 3)
                         {
-                            throw new SlaveException(rx_buffer[0], (eModbusCommands)(rx_buffer[1] & 0x7f), emb);
+                            throw new SlaveException(rx_buffer[6], (eModbusCommands)(rx_buffer[7] & 0x7f), emb);
                         }
 
                     }

@@ -340,8 +340,8 @@ namespace SmartExplorer
 
                     MyPort.Write(tx_buffer, 0, tx_count);
 
-                    // Sleeps long enough for the whole frame to arrive, so the two Reads below
-                    // find it already buffered.
+                    // Sleeps about as long as the whole frame takes to arrive; the Reads below
+                    // wait for any of it that is still to come.
                     Thread.Sleep(timeout + iResponseDelay);
 
                     // Reads the header first (address, function, and byte count or exception code)
@@ -352,11 +352,22 @@ namespace SmartExplorer
                     // clear.
                     if ((rx_buffer[0] == bymodbusID) && ((rx_buffer[1] & 0x80) == 0) && (byte_count == 3))
                     {
-                        byte_count += MyPort.Read(rx_buffer, byte_count, rx_count - byte_count);//wait for rx_count bytes
+                        // The rest of a reply that is still coming in is waited for, each Read
+                        // up to ReadTimeout; a reply that stops short leaves byte_count short.
+                        try
+                        {
+                            while (byte_count < rx_count)
+                                byte_count += MyPort.Read(rx_buffer, byte_count, rx_count - byte_count);//wait for rx_count bytes
+                        }
+                        catch (TimeoutException)
+                        {
+                        }
 
-                        // A short reply is retried, and each retry lengthens iResponseDelay. On
-                        // the 5th short reply a SlaveException is thrown. The CRC is not checked.
-                        if (byte_count == rx_count)
+                        // A short reply, or one whose byte count or CRC (low byte first) is wrong,
+                        // is retried, and each retry lengthens iResponseDelay. On the 5th such
+                        // reply a SlaveException is thrown.
+                        if ((byte_count == rx_count) && ((tx_buffer[1] > 4) || (rx_buffer[2] == rx_count - 5)) &&
+                            (Crc.GetCrc16(rx_buffer, (ushort)(rx_count - 2)) == (rx_buffer[rx_count - 2] | (rx_buffer[rx_count - 1] << 8))))
                         {
                             if (iResponseDelay > iMinimumResponseDelay)
                                 iResponseDelay--;

@@ -114,8 +114,7 @@ namespace SmartExplorer
         }
 
         /// <summary>
-        /// Always returns false, even when creation succeeds. Callers should check IsModbusRTU
-        /// instead of the return value.
+        /// Returns true when the RTU master was created.
         /// </summary>
         public static bool CreateModbusRTU()
         {
@@ -148,6 +147,7 @@ namespace SmartExplorer
                     // the caller through the Serial property.
                     MyPort = new SerialPort();
                     Master1 = ModbusRtuMaster.CreateRtu(MyPort);
+                    bCreate = true;
                 }
                 catch (System.Exception err)
                 {
@@ -158,8 +158,7 @@ namespace SmartExplorer
         }
 
         /// <summary>
-        /// Always returns false. Callers should check IsModbusTCPIP to know whether the TCP master
-        /// was created.
+        /// Returns true when the TCP master was created.
         /// </summary>
         public static bool CreateModbusTcpClient(string hostname, int port)
         {
@@ -192,6 +191,7 @@ namespace SmartExplorer
                     MySocket.iPort = port;
 
                     Master2 = ModbusIpMaster.CreateIp(MySocket);
+                    bCreate = true;
                 }
                 catch (System.Exception err)
                 {
@@ -423,7 +423,7 @@ namespace SmartExplorer
             return WriteModbusRegister(bymodbusID, (ushort)firstregister, uvalue);
         }
         /// <summary>
-        /// If neither master exists, nothing is sent, yet SUCCESS is still returned.
+        /// If neither master exists, nothing is sent and REQUEST_FAILED is returned.
         /// </summary>
         public static eModbusError WriteModbusRegister(byte bymodbusID, ushort firstregister, ushort uvalue)
         {
@@ -436,6 +436,8 @@ namespace SmartExplorer
                         Master1.WriteSingleRegister(bymodbusID, firstregister, uvalue);
                     else if (Master2 != null)
                         Master2.WriteSingleRegister(bymodbusID, firstregister, uvalue);
+                    else
+                        return err;
                     err = eModbusError.SUCCESS;
                 }
                 catch (SlaveException serr)
@@ -466,7 +468,7 @@ namespace SmartExplorer
             return WriteModbusMultipleRegister(bymodbusID, (ushort)firstregister, uvalues);
         }
         /// <summary>
-        /// As with the single write, having no master still returns SUCCESS.
+        /// As with the single write, having no master returns REQUEST_FAILED.
         /// </summary>
         public static eModbusError WriteModbusMultipleRegister(byte bymodbusID, ushort firstregister, ushort[] uvalues)
         {
@@ -479,6 +481,8 @@ namespace SmartExplorer
                         Master1.WriteMultipleRegisters(bymodbusID, firstregister, uvalues);
                     else if (Master2 != null)
                         Master2.WriteMultipleRegisters(bymodbusID, firstregister, uvalues);
+                    else
+                        return err;
                     err = eModbusError.SUCCESS;
                 }
                 catch (SlaveException serr)
@@ -601,7 +605,7 @@ namespace SmartExplorer
             return WriteModbusCoil(bymodbusID, (ushort)firstcoil, bovalue);
         }
         /// <summary>
-        /// As with the register writes, having no master still returns SUCCESS.
+        /// As with the register writes, having no master returns REQUEST_FAILED.
         /// </summary>
         public static eModbusError WriteModbusCoil(byte bymodbusID, ushort firstcoil, bool bovalue)
         {
@@ -614,6 +618,8 @@ namespace SmartExplorer
                         Master1.WriteSingleCoil(bymodbusID, firstcoil, bovalue);
                     else if (Master2 != null)
                         Master2.WriteSingleCoil(bymodbusID, firstcoil, bovalue);
+                    else
+                        return err;
                     err = eModbusError.SUCCESS;
                 }
                 catch (SlaveException serr)

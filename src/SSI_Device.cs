@@ -407,9 +407,8 @@ namespace SmartExplorer
 		public int CalculateAvarageSamples(out double dfAverageValue1,out double dfAverageValue2,out double dfAverageValue3,out double dfAverageValue4,out double dfAverageValue5,out double dfAverageValue6,
 													out double dfAverageValue7,out double dfAverageValue8)
 		{
-			// The count is read before the lock is taken, so the returned count can differ from
-			// the divisor if UpdateTotals runs in between.
-			int iCount=iSampleCount;
+			// The count is read under the lock, so the returned count is the divisor.
+			int iCount=0;
 				dfAverageValue1		=0;
 				dfAverageValue2		=0;
 				dfAverageValue3		=0;
@@ -421,6 +420,7 @@ namespace SmartExplorer
 
 			lock (lockRecord)
 			{
+				iCount=iSampleCount;
 				// When there are no samples, all averages stay 0 and no division by zero happens.
 				// For example, totals of 12.0 over 4 samples give 3.0.
 				if (iSampleCount>0)

@@ -54,17 +54,25 @@ namespace SmartExplorer
 
 
         /// <summary>
-        /// Pending bytes are dropped by closing and reopening the connection. This blocks for at
-        /// least 50 ms, and if the reconnect fails it throws.
+        /// Pending bytes are dropped by closing and reopening the connection, which keeps the read
+        /// and write timeouts. This blocks for at least 50 ms, and if the reconnect fails it throws.
         /// </summary>
         public void DiscardInBuffer()
         {
             System.Threading.Thread.Sleep(50);
 
+            int readtimeout = IsOpen ? ReadTimeout : 0;
+            int writetimeout = IsOpen ? WriteTimeout : 0;
             Close();
             System.Threading.Thread.Yield();
             Open();
             System.Threading.Thread.Yield();
+            // Without an open connection before, the new one keeps its defaults.
+            if (readtimeout != 0)
+            {
+                ReadTimeout = readtimeout;
+                WriteTimeout = writetimeout;
+            }
 
         }
 

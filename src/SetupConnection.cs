@@ -117,7 +117,7 @@ namespace SmartExplorer
             SetupPort.Text = AppSettings.strComport.ToUpper().StartsWith("COM") ? AppSettings.strComport : (SetupPort.Items.Count > 0 ? SetupPort.Items[0].ToString() : "");
             SetupBaudrate.SelectedItem = AppSettings.iBaudrate.ToString() + " baud";
             if (SetupBaudrate.SelectedIndex < 0) SetupBaudrate.SelectedItem = "19200 baud";
-            SetupDatabits.SelectedItem = Comport.DataFormatString(AppSettings.iDatabits, AppSettings.cParity, AppSettings.iStopbits) + (AppSettings.iStopbits > 1 ? "s" : "");
+            SetupDatabits.SelectedItem = Comport.DataFormatString(AppSettings.iDatabits, AppSettings.cParity, AppSettings.iStopbits);
             if (SetupDatabits.SelectedIndex < 0) SetupDatabits.SelectedItem = "8 bits - even - 1 stopbit";
             SetupIpAddress.Text = AppSettings.strTcpIpAddress;
             SetupIpPort.Text = AppSettings.uTcpIpPort.ToString();

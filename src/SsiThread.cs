@@ -761,9 +761,10 @@ namespace SmartExplorer
                     ushort year = values[0];
                     ushort month = values[1];
                     ushort day = values[2];
-                    // The date is packed as a decimal number YYYYMMDD. For example, year 1, month
-                    // 2 and day 3 give 10000 + 200 + 3 = 10203.
-                    Device[idevice].fCalibrationDate = year*10000 + month*100 + day;
+                    // The date is packed as a decimal number YYMMDD with the year's last two
+                    // digits, which a float holds exactly. For example, year 2001 (or 1), month 2
+                    // and day 3 give 10000 + 200 + 3 = 10203.
+                    Device[idevice].fCalibrationDate = (year % 100)*10000 + month*100 + day;
 
                     // Default values that are not available
                     Device[idevice].fSensorSensitivity = 1.0f;
@@ -853,6 +854,13 @@ namespace SmartExplorer
                         return true;
                     }
                 }
+            }
+
+            // As for the smart sensors, the slot moves to REQUEST_FAILED after more than
+            // MAX_RETRIES failures.
+            if (Device[idevice].iErrorCount > MAX_RETRIES)
+            {
+                Device[idevice].ChangeState(eDeviceState.REQUEST_FAILED, Device[idevice].DeviceSubState, Device[idevice].ModbusErrorCode);
             }
 
             return false;
@@ -1147,10 +1155,10 @@ namespace SmartExplorer
                 {
                     ushort parity = 0;
 
-                    // The parity code is E = 2, O = 1 and anything else = 0 (none). Only uppercase
-                    // letters are matched here.
-                    if (cNewParity == 'E') parity = 2;
-                    else if (cNewParity == 'O') parity = 1;
+                    // The parity code is E = 2, O = 1 and anything else = 0 (none), in either
+                    // case, as Driver_Open takes the letter.
+                    if (char.ToUpper(cNewParity) == 'E') parity = 2;
+                    else if (char.ToUpper(cNewParity) == 'O') parity = 1;
 
                     modbusresult = MyModbus.WriteModbusRegister(Device[idevice].byModbusAddress, (ushort)41, parity);
                 }
@@ -1238,7 +1246,7 @@ namespace SmartExplorer
                         }
                         else if (++Device[idevice].iErrorCount > MAX_RETRIES)
                         {
-                            MyModbus.WriteDustIQCoil(Device[idevice].byModbusAddress, eDustIQCoils.CR_SERVICE_MODE, false);
+                            MyModbus.WriteDustIQCoil(Device[idevice].byModbusAddress, eDustIQCoils.CR_CALIBRATE_MODE, false);
                             Device[idevice].ChangeState(eDeviceState.REQUEST_FAILED, Device[idevice].DeviceSubState, modbusresult);
                         }
                     }
@@ -1309,6 +1317,9 @@ namespace SmartExplorer
                         }
                         break;
             }
+            // The longer timeouts set above are for this update only: normal polling goes on with
+            // the defaults, as after doSendBroadcast.
+            MyModbus.SetModbusRTU_Timeout(0, 0, 0);
             // This method always returns false. The slot leaves the update states only through the
             // ChangeState calls above, never through the READY transition in doExploreDevice.
             return false;
@@ -1371,8 +1382,8 @@ namespace SmartExplorer
                     {
                         ushort parity = 0;
 
-                        if (cNewParity == 'E') parity = 2;
-                        else if (cNewParity == 'O') parity = 1;
+                        if (char.ToUpper(cNewParity) == 'E') parity = 2;
+                        else if (char.ToUpper(cNewParity) == 'O') parity = 1;
 
                         modbusresult = MyModbus.WriteModbusRegister(Device[idevice].byModbusAddress, eModbusRegisters.IO_eDefaultParity, parity);
                     }
@@ -2247,8 +2258,10 @@ namespace SmartExplorer
                     {
                         Device[idevice].ChangeState(eDeviceState.READ_CONFIG);
                     }
-                    else if (PollDevice(0, 1))
+                    else if (PollDevice(idevice, 1))
                     {
+                        // The instrument answers at address 1 after its restart.
+                        Device[idevice].byModbusAddress = 1;
                         Device[idevice].ChangeState(eDeviceState.READ_CONFIG);
                     }
                     else if (Device[idevice].iTimeoutCount < 100)

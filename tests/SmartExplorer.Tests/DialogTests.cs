@@ -31,6 +31,20 @@ namespace SmartExplorer.Tests
         }
 
         [Fact]
+        public void SetupConnectionShowsTheStoredDataFormat()
+        {
+            AppSettings.iDatabits = 8;
+            AppSettings.cParity = 'E';
+            AppSettings.iStopbits = 2;
+            try
+            {
+                using (SetupConnection setup = new SetupConnection())
+                    Assert.Equal("8 bits - even - 2 stopbits", setup.SetupDatabits.SelectedItem);
+            }
+            finally { AppSettings.iStopbits = 1; }
+        }
+
+        [Fact]
         public void SetupConnectionRefusesAWrongAddressOrPort()
         {
             Engine.Close();

@@ -94,6 +94,48 @@ namespace SmartExplorer.Tests
         }
 
         [Fact]
+        public void RebootErrorFindsTheRestartedDeviceAtAddressOne()
+        {
+            // the DustIQ alone, in the second slot
+            Engine.Close();
+            Bench.StandIn.Slave.Devices.RemoveAt(0);
+            Engine.SetDefaultDevices(0, 2);
+            Engine.StartTcp();
+            try
+            {
+                Assert.True(Engine.Pump(() => SsiThread.Device[1].DeviceState == eDeviceState.READY));
+                // after its restart it answers at address 1 only
+                Bench.Device(0).Address = 1;
+                Bench.Device(0).Holding[0] = 1;
+                SsiThread.Device[1].ChangeState(eDeviceState.REBOOT_ERROR);
+                Assert.True(Engine.Pump(() => SsiThread.Device[1].byModbusAddress == 1 && SsiThread.Device[1].DeviceState == eDeviceState.READY, 60));
+                Assert.Equal(eDeviceType.DUSTIQ_V0, SsiThread.Device[1].DeviceType);
+            }
+            finally { Engine.Close(); Bench.StandIn.Slave.Devices.Insert(0, null); Bench.ResetDevices(); }
+        }
+
+        [Fact]
+        public void NewParityIsWrittenToTheDevicesWhateverItsCase()
+        {
+            Engine.SetDefaultDevices(1, 2);
+            Engine.StartTcp();
+            try
+            {
+                Assert.True(Engine.Pump(() => SsiThread.Device[0].DeviceState == eDeviceState.READY && SsiThread.Device[1].DeviceState == eDeviceState.READY));
+                // 19200 baud, odd parity, as the port takes it: a lower-case letter
+                SsiThread.iNewBaudRate = 19200;
+                SsiThread.cNewParity = 'o';
+                SsiThread.iNewDataBits = 8;
+                SsiThread.iNewStopBits = 1;
+                SsiThread.Device[0].uUpdateDeviceRequest = SsiThread.Device[1].uUpdateDeviceRequest = 0x8020;
+                Assert.True(Engine.Pump(() => Bench.Device(0).Input[210] != 2 && Bench.Device(1).Holding[41] != 2, 60));
+                Assert.Equal(new ushort[] { 1, 1 }, new[] { Bench.Device(0).Input[210], Bench.Device(1).Holding[41] });
+                Assert.True(Engine.Pump(() => SsiThread.Device[0].DeviceState == eDeviceState.READY && SsiThread.Device[1].DeviceState == eDeviceState.READY, 60));
+            }
+            finally { Engine.Close(); Bench.ResetDevices(); }
+        }
+
+        [Fact]
         public void EngineBringsStandInDevicesToReadyOverRtu()
         {
             Engine.SetDefaultDevices(1, 2, 9);

@@ -44,14 +44,21 @@ namespace SmartExplorer.Tests
             TcpPort = ((IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();
 
-            string link = Path.Combine(Environment.CurrentDirectory, ComPort);
-            File.Delete(link);
-            File.Delete(link + ".sensor");
-            socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=" + link + " pty,raw,echo=0,link=" + link + ".sensor") { UseShellExecute = false });
-            for (int i = 0; i < 100 && !(File.Exists(link) && File.Exists(link + ".sensor")); i++) Thread.Sleep(50);
+            socat = PtyPair(ComPort);
             AppDomain.CurrentDomain.ProcessExit += (s, e) => { try { socat.Kill(); } catch { } };
 
-            StandIn = SensorStandIn.StandIn.Start(new[] { "--tcp", TcpPort.ToString(), "--rtu", link + ".sensor", "1:618", "2:800" });
+            StandIn = SensorStandIn.StandIn.Start(new[] { "--tcp", TcpPort.ToString(), "--rtu", ComPort + ".sensor", "1:618", "2:800" });
+        }
+
+        /// <summary>A socat pty pair: the program's end linked as name in the working directory, the device's as name.sensor.</summary>
+        public static Process PtyPair(string name)
+        {
+            string link = Path.Combine(Environment.CurrentDirectory, name);
+            File.Delete(link);
+            File.Delete(link + ".sensor");
+            Process pair = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=" + link + " pty,raw,echo=0,link=" + link + ".sensor") { UseShellExecute = false });
+            for (int i = 0; i < 100 && !(File.Exists(link) && File.Exists(link + ".sensor")); i++) Thread.Sleep(50);
+            return pair;
         }
 
         public static SimDevice Device(int index) { return StandIn.Slave.Devices[index]; }
@@ -74,11 +81,11 @@ namespace SmartExplorer.Tests
         }
 
         /// <summary>Connects MyModbus over RTU at 19200 8E1, as SsiThread.Driver_Open does.</summary>
-        public static void ConnectRtu()
+        public static void ConnectRtu(string port = null)
         {
             Engine.Close();
             MyModbus.CreateModbusRTU();
-            MyModbus.Serial.PortName = ComPort;
+            MyModbus.Serial.PortName = port ?? ComPort;
             MyModbus.Serial.BaudRate = 19200;
             MyModbus.Serial.Parity = System.IO.Ports.Parity.Even;
             MyModbus.Serial.DtrEnable = true;
