@@ -144,6 +144,7 @@ namespace SmartExplorer
 					AboutBox1 About = new AboutBox1();
 					// ShowDialog blocks until the about box is closed.
 					About.ShowDialog();
+					About.Dispose();
 					return;
 
 				case 2:

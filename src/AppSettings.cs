@@ -107,8 +107,8 @@ namespace SmartExplorer
 
 				IPAddress ipAddress1 = IPAddress.Parse(strValid);
 				byte[] bytes = ipAddress1.GetAddressBytes();
-				if ((bytes[0] == 0 && bytes[2] == 0 && bytes[3] == 0 && bytes[4] == 0) ||
-				   ((bytes[0] == 255 && bytes[2] == 255 && bytes[3] == 255 && bytes[4] == 255)))
+				if ((bytes[0] == 0 && bytes[1] == 0 && bytes[2] == 0 && bytes[3] == 0) ||
+				   ((bytes[0] == 255 && bytes[1] == 255 && bytes[2] == 255 && bytes[3] == 255)))
 				{
 					strValid = "";
 				}
@@ -142,6 +142,7 @@ namespace SmartExplorer
 		public static bool UpdateWorkspaceFile(string filename, bool boDelete)
 		{
 				bool boResult = false;
+				StreamWriter swOut = null;
 			try
 			{
 				string strFilename = filename.Trim();
@@ -152,7 +153,7 @@ namespace SmartExplorer
 				if (boDelete) { File.Delete(strFilename); }
 				
 				// not appended
-				StreamWriter swOut = new StreamWriter(strFilename, false);	
+				swOut = new StreamWriter(strFilename, false);	
 				swOut.WriteLine("\"Workspace file for SmartExplorer version : " + dlgAbout.AssemblyVersion + " Created on : " + dtFileCreated.ToShortDateString() + "\t\t\t\t\"");
 				swOut.WriteLine("\"\t\t\t\t\t\t\t\t\t\t\t\t\t\"");
 				swOut.WriteLine("\"-------------------------------------------------------------------------------------------------------\"");
@@ -315,6 +316,11 @@ namespace SmartExplorer
 			catch (Exception e)
 			{
 				string str = e.Message;
+				// The file is released, so that it is not left locked.
+				if (swOut != null)
+				{
+					try { swOut.Dispose(); } catch (Exception) { }
+				}
 			}
 			return boResult;
 		}
@@ -322,12 +328,13 @@ namespace SmartExplorer
 		public static bool ReadWorkspaceFile(string pathname, string filename)
 		{
 			bool boResult = false;
+			StreamReader srIn = null;
 			try
 			{
 				string[] strField;
 				string strTotalName = pathname.Trim() + "\\" + filename.Trim();
 
-				StreamReader srIn = new StreamReader(strTotalName);
+				srIn = new StreamReader(strTotalName);
 				if (srIn != null)
 				{
 					boShowServiceLevel2 = false;
@@ -517,9 +524,12 @@ namespace SmartExplorer
 								iWriteTimeout = Parse.ParseInt16(strField[1], 50);
 								break;
 							case "-auto_start_modbus_server":
+								// The file output flag is kept as written, for when auto start is set again.
+								boAutoStartFileOutput = (Parse.ParseInt(strField[1], 0) == 1);
 								boAutoStartMopdbusServer = false;
 								break;
 							case "+auto_start_modbus_server":
+                                    boAutoStartFileOutput = false;
                                     if (Parse.ParseInt(strField[1], 0) == 1)
 									{
 										boAutoStartFileOutput = true;
@@ -544,6 +554,8 @@ namespace SmartExplorer
 			catch (Exception e)
 			{
 				string str = e.Message;
+				// The file is released, so that it is not left locked.
+				if (srIn != null) srIn.Close();
 			}
 			return boResult;
 		}

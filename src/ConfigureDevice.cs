@@ -458,9 +458,9 @@ namespace SmartExplorer
 
         private bool CheckAbsRange(TextBox text, double lowerrange, double upperrange)
         {
-            // An unparsable entry falls back to lowerrange - 1, so it always fails the range check
-            // and turns yellow.
-            float f = Parse.ParseFloat(text.Text, (float)(lowerrange - 1));
+            // An unparsable entry falls back to upperrange + 1, whose absolute value lies above the
+            // range, so it always fails the range check and turns yellow.
+            float f = Parse.ParseFloat(text.Text, (float)(upperrange + 1));
             return CheckAbsRange(f, text, lowerrange, upperrange);
         }
 

@@ -100,7 +100,7 @@ namespace SmartExplorer
 
                 case 0x000B:
                     LabelSensorData1.Text = "Radiation\r\nSoiling ratio 1";
-                    LabelSensorData2.Text = "Longwave\r\nUV Index\r\nSoiling ratio 2";
+                    LabelSensorData2.Text = "Body Temp\r\nUV Index\r\nSoiling ratio 2";
                     break;
 
                 case 0x000C:
@@ -181,7 +181,7 @@ namespace SmartExplorer
 
                 case 0x001B:
                     LabelSensorData1.Text = "Radiation\r\nSoiling ratio 1";
-                    LabelSensorData2.Text = "Longwave\r\nUV Index\r\nPV Temp\r\nSoiling ratio 2";
+                    LabelSensorData2.Text = "Body Temp\r\nUV Index\r\nPV Temp\r\nSoiling ratio 2";
                     break;
 
                 case 0x001C:

@@ -219,6 +219,7 @@ namespace SmartExplorer
                     // device 0 is still reselected below.
                     break;
             }
+            Setup.Dispose();
             Application.DoEvents();
 
             // On every dialog result, polling resumes and the first slot is selected.
@@ -263,6 +264,7 @@ namespace SmartExplorer
                     // device set. The value 350 is passed as given.
                     StartTimer2(350);
                     ShowStatusMessage("");
+                    EditApplication.Dispose();
                 }
             }
             else

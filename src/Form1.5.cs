@@ -276,10 +276,11 @@ namespace SmartExplorer
             if ((SsiThread.Device[idevice].uStatusFlags & (0x08 + 0x10 + 0x20 + 0x40 + 0x80)) != 0)
                 SsiThread.Device[idevice].boClearError = true;
 
-            // A write failure closes the file directly, but the start button stays checked.
+            // A write failure unchecks the start button, and the checked-changed handler then
+            // closes the file, as for a failed update.
             if (boRet == false)
             {
-                LogFileClose();
+                CmdStartLog.Checked = false;
             }
 
             
@@ -383,11 +384,14 @@ namespace SmartExplorer
         {
             Graphics mygraphics = this.CreateGraphics();
             Size s = this.Size;
+            if (memoryImage != null) memoryImage.Dispose();
             memoryImage = new Bitmap(s.Width, s.Height, mygraphics);
             Graphics memoryGraphics = Graphics.FromImage(memoryImage);
             // This copies pixels from the screen at the form position, so any window on top of the
             // form is printed as well.
             memoryGraphics.CopyFromScreen(this.Location.X, this.Location.Y, 0, 0, s);
+            memoryGraphics.Dispose();
+            mygraphics.Dispose();
         }
 
         private void MnuPrintScreen_Click(System.Object sender, System.EventArgs e)

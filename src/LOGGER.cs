@@ -200,6 +200,8 @@ namespace SmartExplorer
 				boOpen = false;
 				boEnabled = false;
 				boSuccess = false;
+				// Close skips a file that is no longer open, so the stream is released here.
+				try { LogFile.Dispose(); } catch(Exception) { }
 			}
 
 			return boSuccess;

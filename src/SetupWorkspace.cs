@@ -94,7 +94,8 @@ namespace SmartExplorer
             OptionSupportPyrgeometers.Checked = AppSettings.boOptionSupportPyrgeometers;
             OptionSupportDustIQ.Checked = AppSettings.boOptionSupportDustIQ;
             OptionSupportRoofTopSensor.Checked = AppSettings.boOptionSupportRoofTopSensor;
-            OptionEnableInterCompare.Checked = AppSettings.boEnableInterCompare;
+            // At service level the option is hidden and stays cleared, as the login handler left it.
+            OptionEnableInterCompare.Checked = AppSettings.boEnableInterCompare && (password != ePasswordLevel.ServiceLevel);
             HideSaveWorkspaceConfiguration.Checked = AppSettings.boHideSaveWorkspace;
             // Save on exit counts as set only when "never save" is off, which matches how
             // CmdUpdate_Click stores it.

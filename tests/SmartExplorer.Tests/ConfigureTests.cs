@@ -30,6 +30,9 @@ namespace SmartExplorer.Tests
             });
             Window.Find<TabControl>(form, "MyTabPages").SelectedTab = Window.Find<TabPage>(form, "PageSetup1");
             Window.Pump(() => false, 1);
+            // a device that is still updating is not ready to configure
+            SsiDevice device = SsiThread.Device[form.SelectedDevice()];
+            Assert.True(Window.Pump(() => device.uUpdateDeviceRequest == 0 && device.DeviceState == eDeviceState.READY && device.iErrorCount == 0, 60));
             Window.Find<Button>(form, "CmdConfigureSelectedDevice").PerformClick();
             return verified;
         }
@@ -64,6 +67,13 @@ namespace SmartExplorer.Tests
                 {
                     Window.Find<CheckBox>(dialog, "ChangeCalibrationConstants").Checked = true;
                     Window.Find<TextBox>(dialog, "NewSensivity").Text = "0";
+                });
+                Assert.Contains("the sensitivity is out of range", verified);
+                // so is one that is no number
+                verified = Configure(form, dialog =>
+                {
+                    Window.Find<CheckBox>(dialog, "ChangeCalibrationConstants").Checked = true;
+                    Window.Find<TextBox>(dialog, "NewSensivity").Text = "abc";
                 });
                 Assert.Contains("the sensitivity is out of range", verified);
 

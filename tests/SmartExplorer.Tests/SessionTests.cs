@@ -78,28 +78,65 @@ namespace SmartExplorer.Tests
             finally { Window.Dispose(form); }
         }
 
+        /// <summary>Setup > Configuration: the answer sets the dialog, then Update, without the restart.</summary>
+        static void SetupWorkspace(Form1 form, Action<SetupWorkspace> answer)
+        {
+            Window.OnDialog<SetupWorkspace>(dialog =>
+            {
+                answer(dialog);
+                Window.OnDialog<Form>(restart => Window.Press(restart, "Cancel"));   // no restart
+                Window.Find<Button>(dialog, "CmdUpdate").PerformClick();
+            });
+            Window.Menu(form, "MnuSetupConfiguration");
+        }
+
+        static void SupportSensors(SetupWorkspace dialog, bool rooftop)
+        {
+            Window.Find<CheckBox>(dialog, "OptionSupportPyranometers").Checked = true;
+            Window.Find<CheckBox>(dialog, "OptionSupportPyrheliometers").Checked = false;
+            Window.Find<CheckBox>(dialog, "OptionSupportUVRadiometer").Checked = true;
+            Window.Find<CheckBox>(dialog, "OptionSupportPyrgeometers").Checked = false;
+            Window.Find<CheckBox>(dialog, "OptionSupportDustIQ").Checked = true;
+            Window.Find<CheckBox>(dialog, "OptionSupportRoofTopSensor").Checked = rooftop;
+        }
+
         [Fact]
         public void SetupWorkspaceWritesTheOptionsChosen()
         {
             Form1 form = Window.Open("+password= VALAMTOE;", "+setup_modbus_tcp_ip= 127.0.0.1;PORT;", "+set_default_devices= 1;;;;;;;;;;", "+auto_start_modbus_server=0;");
+            string workspace = Path.Combine(Program.strWorspaceDirectory, Program.strWorspaceFileName);
             try
             {
-                Window.OnDialog<SetupWorkspace>(dialog =>
+                SetupWorkspace(form, dialog =>
                 {
                     Window.Find<TextBox>(dialog, "Title1").Text = "Test Lab";
-                    Window.Find<CheckBox>(dialog, "OptionSupportDustIQ").Checked = true;
+                    SupportSensors(dialog, false);
                     Window.Find<CheckBox>(dialog, "OptionShowModbusDescription").Checked = true;
-                    Window.OnDialog<Form>(restart => Window.Press(restart, "Cancel"));   // no restart
-                    Window.Find<Button>(dialog, "CmdUpdate").PerformClick();
+                    Window.Find<CheckBox>(dialog, "OptionEnableInterCompare").Checked = true;
                 });
-                Window.Menu(form, "MnuSetupConfiguration");
-                string[] lines = File.ReadAllLines(Path.Combine(Program.strWorspaceDirectory, Program.strWorspaceFileName));
+                string[] lines = File.ReadAllLines(workspace);
                 Assert.Contains("+set_title1= Test_Lab;", lines);
                 Assert.Contains("+enable_dustiq;", lines);
                 Assert.Contains("+show_modbus_description;", lines);
+                Assert.Contains("+show_inter_compare;", lines);
                 Assert.Equal("Test Lab", Window.Text(form, "NordanixLogo"));
+                // the overview's column for pyranometers, UV radiometers and DustIQs
+                Assert.Equal("Body Temp\r\nUV Index\r\nSoiling ratio 2", Window.Text(form, "LabelSensorData2"));
+                SetupWorkspace(form, dialog => SupportSensors(dialog, true));
+                Assert.Equal("Body Temp\r\nUV Index\r\nPV Temp\r\nSoiling ratio 2", Window.Text(form, "LabelSensorData2"));
+
+                // at service level intercomparison is hidden, and saved as off
+                Login(form, "MODIFY");
+                bool intercompare = true;
+                SetupWorkspace(form, dialog => intercompare = Window.Find<CheckBox>(dialog, "OptionEnableInterCompare").Checked);
+                Assert.False(intercompare);
+                Assert.DoesNotContain("+show_inter_compare;", File.ReadAllLines(workspace));
             }
-            finally { Window.Dispose(form); AppSettings.boShowModbusDescription = false; }
+            finally
+            {
+                Window.Dispose(form);
+                AppSettings.boShowModbusDescription = AppSettings.boEnableInterCompare = AppSettings.boOptionSupportPyranometers = AppSettings.boOptionSupportUVRadiometers = AppSettings.boOptionSupportRoofTopSensor = false;
+            }
         }
 
         [Fact]
