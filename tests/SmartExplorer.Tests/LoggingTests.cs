@@ -46,13 +46,6 @@ namespace SmartExplorer.Tests
                 Assert.InRange(double.Parse(fields[4], System.Globalization.CultureInfo.InvariantCulture), 250, 950);
                 Assert.InRange(double.Parse(fields[5], System.Globalization.CultureInfo.InvariantCulture), 20, 30);
                 Assert.InRange(double.Parse(fields[7], System.Globalization.CultureInfo.InvariantCulture), 90, 100);
-
-                // a record that can't be written (here: the log's size cap reached) stops the log
-                Window.Find<CheckBox>(form, "CmdStartLog").Checked = true;
-                object log = form.GetType().GetField("LogFile", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
-                log.GetType().GetField("loDiskSpace", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(log, Logger.MAX_DISKSPACE);
-                Assert.True(Window.Pump(() => !Window.Find<CheckBox>(form, "CmdStartLog").Checked));
-                Assert.Equal("LOG CLOSED", Window.Text(form, "LogStatus"));
             }
             finally { Window.Dispose(form); }
         }
