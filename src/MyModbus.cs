@@ -22,9 +22,9 @@ namespace SmartExplorer
 
         // RS485, ModbusRTU
         // Modbus Master, 프로그램과 하나의 시스템 RS485 다중 마스터용.
-        private static ModbusRtuMaster Master1 = null;
+        private static ModbusRtuMaster RtuMaster = null;
         // SerialIP, ModbusTCPIP
-        private static ModbusIpMaster Master2 = null;
+        private static ModbusIpMaster IpMaster = null;
 
         /// <summary>
         /// Modbus Master 전역 객체 생성.
@@ -33,7 +33,7 @@ namespace SmartExplorer
         {
             get
             {
-                return (MyPort != null) && (Master1 != null);
+                return (MyPort != null) && (RtuMaster != null);
             }
         }
 
@@ -44,7 +44,7 @@ namespace SmartExplorer
         {
             get
             {
-                return (MySocket != null) && (Master2 != null);
+                return (MySocket != null) && (IpMaster != null);
             }
         }
 
@@ -129,24 +129,24 @@ namespace SmartExplorer
                     if (MyPort != null)
                         MyPort.Close();
 
-                    if (Master1 != null)
-                        Master1.Close();
+                    if (RtuMaster != null)
+                        RtuMaster.Close();
 
                     if (MySocket != null)
                         MySocket.Close();
 
-                    if (Master2 != null)
-                        Master2.Close();
+                    if (IpMaster != null)
+                        IpMaster.Close();
 
                     MyPort = null;
-                    Master1 = null;
+                    RtuMaster = null;
                     MySocket = null;
-                    Master2 = null;
+                    IpMaster = null;
 
                     // The new SerialPort is not opened here. Port settings and Open are left to
                     // the caller through the Serial property.
                     MyPort = new SerialPort();
-                    Master1 = ModbusRtuMaster.CreateRtu(MyPort);
+                    RtuMaster = ModbusRtuMaster.CreateRtu(MyPort);
                     bCreate = true;
                 }
                 catch (System.Exception err)
@@ -170,19 +170,19 @@ namespace SmartExplorer
                     if (MyPort != null)
                         MyPort.Close();
 
-                    if (Master1 != null)
-                        Master1.Close();
+                    if (RtuMaster != null)
+                        RtuMaster.Close();
 
                     if (MySocket != null)
                         MySocket.Close();
 
-                    if (Master2 != null)
-                        Master2.Close();
+                    if (IpMaster != null)
+                        IpMaster.Close();
 
                     MyPort = null;
-                    Master1 = null;
+                    RtuMaster = null;
                     MySocket = null;
-                    Master2 = null;
+                    IpMaster = null;
 
                     // The host and port are passed to the constructor and then set again on the
                     // fields.
@@ -190,7 +190,7 @@ namespace SmartExplorer
                     MySocket.strHostname = hostname;
                     MySocket.iPort = port;
 
-                    Master2 = ModbusIpMaster.CreateIp(MySocket);
+                    IpMaster = ModbusIpMaster.CreateIp(MySocket);
                     bCreate = true;
                 }
                 catch (System.Exception err)
@@ -214,19 +214,19 @@ namespace SmartExplorer
                     if (MyPort != null)
                         MyPort.Close();
 
-                    if (Master1 != null)
-                        Master1.Close();
+                    if (RtuMaster != null)
+                        RtuMaster.Close();
 
                     if (MySocket != null)
                         MySocket.Close();
 
-                    if (Master2 != null)
-                        Master2.Close();
+                    if (IpMaster != null)
+                        IpMaster.Close();
 
                     MyPort = null;
-                    Master1 = null;
+                    RtuMaster = null;
                     MySocket = null;
-                    Master2 = null;
+                    IpMaster = null;
                 }
                 catch (System.Exception err)
                 {
@@ -267,14 +267,14 @@ namespace SmartExplorer
         /// </summary>
         public static void SetModbusRTU_Timeout(int iWriteTimeout, int iResponseDelay, int iReadTimeout)
         {
-            if (Master1 != null)
+            if (RtuMaster != null)
             {
-                Master1.iWriteTimeout = (iWriteTimeout > 0) ? iWriteTimeout : 50;
-                Master1.iResponseDelay = (iResponseDelay > 0) ? iResponseDelay : 10;
-                Master1.iReadTimeout = (iReadTimeout > 0) ? iReadTimeout : 50;
-                Master1.iMinimumResponseDelay = (iResponseDelay > 10) ? iResponseDelay : 10;
+                RtuMaster.iWriteTimeout = (iWriteTimeout > 0) ? iWriteTimeout : 50;
+                RtuMaster.iResponseDelay = (iResponseDelay > 0) ? iResponseDelay : 10;
+                RtuMaster.iReadTimeout = (iReadTimeout > 0) ? iReadTimeout : 50;
+                RtuMaster.iMinimumResponseDelay = (iResponseDelay > 10) ? iResponseDelay : 10;
             }
-            else if (Master2 != null)
+            else if (IpMaster != null)
             {
                 // NO timeout...
             }
@@ -285,16 +285,16 @@ namespace SmartExplorer
         /// </summary>
         public static void SetModbusTCPIP_Timeout(int iWriteTimeout, int iResponseDelay, int iReadTimeout)
         {
-            if (Master1 != null)
+            if (RtuMaster != null)
             {
                 // NO timeout...
             }
-            else if (Master2 != null)
+            else if (IpMaster != null)
             {
-                Master2.iWriteTimeout = (iWriteTimeout > 0) ? iWriteTimeout : 10;
-                Master2.iResponseDelay = (iResponseDelay > 0) ? iResponseDelay : 0;
-                Master2.iReadTimeout = (iReadTimeout > 0) ? iReadTimeout : 10;
-                Master2.iMinimumResponseDelay = (iResponseDelay > 10) ? iResponseDelay : 10;
+                IpMaster.iWriteTimeout = (iWriteTimeout > 0) ? iWriteTimeout : 10;
+                IpMaster.iResponseDelay = (iResponseDelay > 0) ? iResponseDelay : 0;
+                IpMaster.iReadTimeout = (iReadTimeout > 0) ? iReadTimeout : 10;
+                IpMaster.iMinimumResponseDelay = (iResponseDelay > 10) ? iResponseDelay : 10;
             }
         }
         /// <summary>
@@ -302,19 +302,19 @@ namespace SmartExplorer
         /// </summary>
         public static void xxSetTimeout(int iWriteTimeout, int iResponseDelay, int iReadTimeout)
         {
-            if (Master1 != null)
+            if (RtuMaster != null)
             {
-                Master1.iWriteTimeout = 50;
-                Master1.iResponseDelay = 10;
-                Master1.iReadTimeout = 50;
-                Master1.iMinimumResponseDelay = 10;
+                RtuMaster.iWriteTimeout = 50;
+                RtuMaster.iResponseDelay = 10;
+                RtuMaster.iReadTimeout = 50;
+                RtuMaster.iMinimumResponseDelay = 10;
             }
-            else if (Master2 != null)
+            else if (IpMaster != null)
             {
-                Master2.iWriteTimeout = (iWriteTimeout > 0) ? iWriteTimeout : 10;
-                Master2.iResponseDelay = (iResponseDelay > 0) ? iResponseDelay : 0;
-                Master2.iReadTimeout = (iReadTimeout > 0) ? iReadTimeout : 10;
-                Master2.iMinimumResponseDelay = (iResponseDelay > 10) ? iResponseDelay : 10;
+                IpMaster.iWriteTimeout = (iWriteTimeout > 0) ? iWriteTimeout : 10;
+                IpMaster.iResponseDelay = (iResponseDelay > 0) ? iResponseDelay : 0;
+                IpMaster.iReadTimeout = (iReadTimeout > 0) ? iReadTimeout : 10;
+                IpMaster.iMinimumResponseDelay = (iResponseDelay > 10) ? iResponseDelay : 10;
             }
         }
 
@@ -344,12 +344,12 @@ namespace SmartExplorer
             {
                 try
                 {
-                    // If both masters were ever set, Master1 (RTU) wins. The same order holds in
+                    // If both masters were ever set, RtuMaster (RTU) wins. The same order holds in
                     // every request method.
-                    if (Master1 != null)
-                        result = Master1.ReadInputRegisters(bymodbusID, firstregister, ucount);
-                    else if (Master2 != null)
-                        result = Master2.ReadInputRegisters(bymodbusID, firstregister, ucount);
+                    if (RtuMaster != null)
+                        result = RtuMaster.ReadInputRegisters(bymodbusID, firstregister, ucount);
+                    else if (IpMaster != null)
+                        result = IpMaster.ReadInputRegisters(bymodbusID, firstregister, ucount);
                     else
                         result = null;
                 }
@@ -385,10 +385,10 @@ namespace SmartExplorer
             {
                 try
                 {
-                    if (Master1 != null)
-                        result = Master1.ReadHoldingRegisters(bymodbusID, firstregister, ucount);
-                    else if (Master2 != null)
-                        result = Master2.ReadHoldingRegisters(bymodbusID, firstregister, ucount);
+                    if (RtuMaster != null)
+                        result = RtuMaster.ReadHoldingRegisters(bymodbusID, firstregister, ucount);
+                    else if (IpMaster != null)
+                        result = IpMaster.ReadHoldingRegisters(bymodbusID, firstregister, ucount);
                     else
                         result = null;
                 }
@@ -432,10 +432,10 @@ namespace SmartExplorer
             {
                 try
                 {
-                    if (Master1 != null)
-                        Master1.WriteSingleRegister(bymodbusID, firstregister, uvalue);
-                    else if (Master2 != null)
-                        Master2.WriteSingleRegister(bymodbusID, firstregister, uvalue);
+                    if (RtuMaster != null)
+                        RtuMaster.WriteSingleRegister(bymodbusID, firstregister, uvalue);
+                    else if (IpMaster != null)
+                        IpMaster.WriteSingleRegister(bymodbusID, firstregister, uvalue);
                     else
                         return err;
                     err = eModbusError.SUCCESS;
@@ -477,10 +477,10 @@ namespace SmartExplorer
             {
                 try
                 {
-                    if (Master1 != null)
-                        Master1.WriteMultipleRegisters(bymodbusID, firstregister, uvalues);
-                    else if (Master2 != null)
-                        Master2.WriteMultipleRegisters(bymodbusID, firstregister, uvalues);
+                    if (RtuMaster != null)
+                        RtuMaster.WriteMultipleRegisters(bymodbusID, firstregister, uvalues);
+                    else if (IpMaster != null)
+                        IpMaster.WriteMultipleRegisters(bymodbusID, firstregister, uvalues);
                     else
                         return err;
                     err = eModbusError.SUCCESS;
@@ -525,10 +525,10 @@ namespace SmartExplorer
             {
                 try
                 {
-                    if (Master1 != null)
-                        result = Master1.ReadDiscreteInputs(bymodbusID, firstcoil, ucount);
-                    else if (Master2 != null)
-                        result = Master2.ReadDiscreteInputs(bymodbusID, firstcoil, ucount);
+                    if (RtuMaster != null)
+                        result = RtuMaster.ReadDiscreteInputs(bymodbusID, firstcoil, ucount);
+                    else if (IpMaster != null)
+                        result = IpMaster.ReadDiscreteInputs(bymodbusID, firstcoil, ucount);
                     else
                         result = null;
                 }
@@ -568,10 +568,10 @@ namespace SmartExplorer
             {
                 try
                 {
-                    if (Master1 != null)
-                        result = Master1.ReadModbusCoil(bymodbusID, firstcoil, ucount);
-                    else if (Master2 != null)
-                        result = Master2.ReadModbusCoil(bymodbusID, firstcoil, ucount);
+                    if (RtuMaster != null)
+                        result = RtuMaster.ReadModbusCoil(bymodbusID, firstcoil, ucount);
+                    else if (IpMaster != null)
+                        result = IpMaster.ReadModbusCoil(bymodbusID, firstcoil, ucount);
                     else
                         result = null;
                 }
@@ -614,10 +614,10 @@ namespace SmartExplorer
             {
                 try
                 {
-                    if (Master1 != null)
-                        Master1.WriteSingleCoil(bymodbusID, firstcoil, bovalue);
-                    else if (Master2 != null)
-                        Master2.WriteSingleCoil(bymodbusID, firstcoil, bovalue);
+                    if (RtuMaster != null)
+                        RtuMaster.WriteSingleCoil(bymodbusID, firstcoil, bovalue);
+                    else if (IpMaster != null)
+                        IpMaster.WriteSingleCoil(bymodbusID, firstcoil, bovalue);
                     else
                         return err;
                     err = eModbusError.SUCCESS;
@@ -781,13 +781,13 @@ namespace SmartExplorer
                     // 0x0000.
                     bits[0] = (ushort)(lvalue >> 16);
                     bits[1] = (ushort)(lvalue & 0xffff);
-                    // Unlike the other writes, this picks Master2 whenever Master1 is null and
-                    // does not check Master2 first. With no master created, the call throws, and
+                    // Unlike the other writes, this picks IpMaster whenever RtuMaster is null and
+                    // does not check IpMaster first. With no master created, the call throws, and
                     // the error is recorded and REQUEST_FAILED is returned.
-                    if (Master1 != null)
-                        Master1.WriteMultipleRegisters(bymodbusID, (ushort)firstregister, bits);
+                    if (RtuMaster != null)
+                        RtuMaster.WriteMultipleRegisters(bymodbusID, (ushort)firstregister, bits);
                     else
-                        Master2.WriteMultipleRegisters(bymodbusID, (ushort)firstregister, bits);
+                        IpMaster.WriteMultipleRegisters(bymodbusID, (ushort)firstregister, bits);
                     result = eModbusError.SUCCESS;
                 }
                 catch (SlaveException serr)
