@@ -58,7 +58,7 @@ namespace SmartExplorer
                 tx_buffer[5] = 6;
 
 
-                tx_buffer[6] = (byte)bymodbusID;
+                tx_buffer[6] = bymodbusID;
                 tx_buffer[7] = (byte)eModbusCommands.WriteSingleCoil;
                 tx_buffer[8] = (byte)(firstcoil >> 8);
                 tx_buffer[9] = (byte)(firstcoil & 0xff);
@@ -87,7 +87,7 @@ namespace SmartExplorer
                 tx_buffer[4] = 0;
                 tx_buffer[5] = 6;
 
-                tx_buffer[6] = (byte)bymodbusID;
+                tx_buffer[6] = bymodbusID;
                 tx_buffer[7] = (byte)eModbusCommands.WriteSingleRegister;
                 tx_buffer[8] = (byte)(firstregister >> 8);
                 tx_buffer[9] = (byte)(firstregister & 0xff);
@@ -120,7 +120,7 @@ namespace SmartExplorer
                 tx_buffer[4] = (byte)((uByteCount+7) >> 8);
                 tx_buffer[5] = (byte)((uByteCount + 7) & 0xff);
 
-                tx_buffer[6] = (byte)bymodbusID;
+                tx_buffer[6] = bymodbusID;
                 tx_buffer[7] = (byte)eModbusCommands.WriteMultipleRegisters;
                 tx_buffer[8] = (byte)(firstregister >> 8);
                 tx_buffer[9] = (byte)(firstregister & 0xff);
@@ -161,7 +161,7 @@ namespace SmartExplorer
                 tx_buffer[5] = 6;
 
     
-                tx_buffer[6] = (byte)bymodbusID;
+                tx_buffer[6] = bymodbusID;
                 tx_buffer[7] = (byte)eModbusCommands.ReadHoldingRegisters;
                 tx_buffer[8] = (byte)(firstregister >> 8);
                 tx_buffer[9] = (byte)(firstregister & 0xff);
@@ -204,7 +204,7 @@ namespace SmartExplorer
                 tx_buffer[5] = 6;
 
                 
-                tx_buffer[6] = (byte)bymodbusID;
+                tx_buffer[6] = bymodbusID;
                 tx_buffer[7] = (byte)eModbusCommands.ReadInputRegisters;
                 tx_buffer[8] = (byte)(firstregister >> 8);
                 tx_buffer[9] = (byte)(firstregister & 0xff);
@@ -245,7 +245,7 @@ namespace SmartExplorer
                 tx_buffer[5] = 6;
 
 
-                tx_buffer[6] = (byte)bymodbusID;
+                tx_buffer[6] = bymodbusID;
                 tx_buffer[7] = (byte)eModbusCommands.ReadCoils;
                 tx_buffer[8] = (byte)(firstinput >> 8);
                 tx_buffer[9] = (byte)(firstinput & 0xff);
@@ -286,7 +286,7 @@ namespace SmartExplorer
                 tx_buffer[5] = 6;
 
 
-                tx_buffer[6] = (byte)bymodbusID;
+                tx_buffer[6] = bymodbusID;
                 tx_buffer[7] = (byte)eModbusCommands.ReadDiscreteInputs;
                 tx_buffer[8] = (byte)(firstinput >> 8);
                 tx_buffer[9] = (byte)(firstinput & 0xff);
@@ -313,11 +313,11 @@ namespace SmartExplorer
 
         eModbusError InvokeRequest(byte bymodbusID, byte[] tx_buffer, byte[] rx_buffer, int tx_count, int rx_count)
         {
-            eModbusError emb = eModbusError.REQUEST_FAILED;
+            eModbusError modbusresult = eModbusError.REQUEST_FAILED;
             int repeats = 0;
             int byte_count = 0;
 
-            while (emb != eModbusError.SUCCESS)
+            while (modbusresult != eModbusError.SUCCESS)
             {
 
                 try
@@ -348,42 +348,40 @@ namespace SmartExplorer
                         while ((byte_count < rx_count - 2) && (received > 0))
                             byte_count += received = MySocket.Read(rx_buffer, byte_count, rx_count - 2 - byte_count);//wait for rx_count - 2 bytes
 
-                        emb = (byte_count == rx_count - 2) ? eModbusError.SUCCESS : eModbusError.REQUEST_FAILED;
+                        modbusresult = (byte_count == rx_count - 2) ? eModbusError.SUCCESS : eModbusError.REQUEST_FAILED;
                     }
                     else if ((rx_buffer[7] & 0x80) != 0 && (byte_count == 9)) 
                     {
                         // The exception code is at offset 8, after the header, unit id and
                         // function.
-                        emb = (eModbusError)rx_buffer[8];
+                        modbusresult = (eModbusError)rx_buffer[8];
 
                         // Reconnecting here drops the rest of the frame before the request is sent
                         // again.
                         MySocket.DiscardInBuffer();
                         if (++repeats > 3)
                         {
-                            throw new SlaveException(rx_buffer[6], (eModbusCommands)(rx_buffer[7] & 0x7f), emb);
+                            throw new SlaveException(rx_buffer[6], (eModbusCommands)(rx_buffer[7] & 0x7f), modbusresult);
                         }
 
                     }
                     else
                     {
-                        emb = eModbusError.REQUEST_FAILED;
+                        modbusresult = eModbusError.REQUEST_FAILED;
 
                         MySocket.DiscardInBuffer();
 
                         if (++repeats > 3)
                         {
-                            throw new SlaveException(rx_buffer[6], (eModbusCommands)(rx_buffer[7] & 0x7f), emb);
+                            throw new SlaveException(rx_buffer[6], (eModbusCommands)(rx_buffer[7] & 0x7f), modbusresult);
                         }
 
                     }
                 }
 
-                catch (TimeoutException toex)
+                catch (TimeoutException)
                 {
-                    String s = toex.Message;
-
-                    emb = eModbusError.REQUEST_TIMED_OUT;
+                    modbusresult = eModbusError.REQUEST_TIMED_OUT;
 
                     MySocket.DiscardInBuffer();
 
@@ -400,11 +398,9 @@ namespace SmartExplorer
 
                 }
 
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    String s = ex.Message;
-
-                    emb = eModbusError.REQUEST_FAILED;
+                    modbusresult = eModbusError.REQUEST_FAILED;
 
                     MySocket.DiscardInBuffer();
 
@@ -417,7 +413,7 @@ namespace SmartExplorer
                 }
             }
 
-            return emb;
+            return modbusresult;
         }
 
         public void Close()

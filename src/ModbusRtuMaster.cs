@@ -54,7 +54,7 @@ namespace SmartExplorer
             {
 
 
-                tx_buffer[0] = (byte)bymodbusID;
+                tx_buffer[0] = bymodbusID;
                 tx_buffer[1] = (byte)eModbusCommands.WriteSingleCoil;
                 tx_buffer[2] = (byte)(firstcoil >> 8);
                 tx_buffer[3] = (byte)(firstcoil & 0xff);
@@ -76,7 +76,7 @@ namespace SmartExplorer
             {
 
 
-                tx_buffer[0] = (byte)bymodbusID;
+                tx_buffer[0] = bymodbusID;
                 tx_buffer[1] = (byte)eModbusCommands.WriteSingleRegister;
                 tx_buffer[2] = (byte)(firstregister >> 8);
                 tx_buffer[3] = (byte)(firstregister & 0xff);
@@ -102,7 +102,7 @@ namespace SmartExplorer
 
 
 
-                tx_buffer[0] = (byte)bymodbusID;
+                tx_buffer[0] = bymodbusID;
                 tx_buffer[1] = (byte)eModbusCommands.WriteMultipleRegisters;
                 tx_buffer[2] = (byte)(firstregister >> 8);
                 tx_buffer[3] = (byte)(firstregister & 0xff);
@@ -140,7 +140,7 @@ namespace SmartExplorer
             {
 
  
-                tx_buffer[0] = (byte)bymodbusID;
+                tx_buffer[0] = bymodbusID;
                 tx_buffer[1] = (byte)eModbusCommands.ReadHoldingRegisters;
                 tx_buffer[2] = (byte)(firstregister >> 8);
                 tx_buffer[3] = (byte)(firstregister & 0xff);
@@ -179,7 +179,7 @@ namespace SmartExplorer
             {
 
 
-                tx_buffer[0] = (byte)bymodbusID;
+                tx_buffer[0] = bymodbusID;
                 tx_buffer[1] = (byte)eModbusCommands.ReadInputRegisters;
                 tx_buffer[2] = (byte)(firstregister >> 8);
                 tx_buffer[3] = (byte)(firstregister & 0xff);
@@ -214,7 +214,7 @@ namespace SmartExplorer
             {
 
 
-                tx_buffer[0] = (byte)bymodbusID;
+                tx_buffer[0] = bymodbusID;
                 tx_buffer[1] = (byte)eModbusCommands.ReadCoils;
                 tx_buffer[2] = (byte)(firstinput >> 8);
                 tx_buffer[3] = (byte)(firstinput & 0xff);
@@ -253,7 +253,7 @@ namespace SmartExplorer
             {
 
 
-                tx_buffer[0] = (byte)bymodbusID;
+                tx_buffer[0] = bymodbusID;
                 tx_buffer[1] = (byte)eModbusCommands.ReadDiscreteInputs;
                 tx_buffer[2] = (byte)(firstinput >> 8);
                 tx_buffer[3] = (byte)(firstinput & 0xff);
@@ -284,7 +284,7 @@ namespace SmartExplorer
         /// </summary>
         eModbusError InvokeRequest(byte bymodbusID, byte[] tx_buffer, byte[] rx_buffer, int tx_count, int rx_count)
         {
-            eModbusError emb = eModbusError.REQUEST_FAILED;
+            eModbusError modbusresult = eModbusError.REQUEST_FAILED;
             int repeats = 0;
             int byte_count = 0;
             int timeout = 50;
@@ -322,7 +322,7 @@ namespace SmartExplorer
             else
                 timeout = MyPort.WriteTimeout ;
 
-            while (emb != eModbusError.SUCCESS)
+            while (modbusresult != eModbusError.SUCCESS)
             {
 
                 try
@@ -372,11 +372,11 @@ namespace SmartExplorer
                             if (iResponseDelay > iMinimumResponseDelay)
                                 iResponseDelay--;
 
-                            emb = eModbusError.SUCCESS;
+                            modbusresult = eModbusError.SUCCESS;
                         }
                         else
                         {
-                            emb = eModbusError.REQUEST_FAILED;
+                            modbusresult = eModbusError.REQUEST_FAILED;
                             Thread.Sleep(timeout + iResponseDelay);
 
                             if(iResponseDelay<5000)
@@ -386,7 +386,7 @@ namespace SmartExplorer
 
                             if (++repeats > 4)
                             {
-                                throw new SlaveException(rx_buffer[0], (eModbusCommands)(rx_buffer[1] & 0x7f), emb);
+                                throw new SlaveException(rx_buffer[0], (eModbusCommands)(rx_buffer[1] & 0x7f), modbusresult);
                             }
                         }
                     }
@@ -394,7 +394,7 @@ namespace SmartExplorer
                     {
                         // An exception reply carries its code in the third byte, and that code is
                         // used as the error.
-                        emb = (eModbusError)rx_buffer[2];
+                        modbusresult = (eModbusError)rx_buffer[2];
 
                         Thread.Sleep(timeout + iResponseDelay);
 
@@ -403,13 +403,13 @@ namespace SmartExplorer
 
                         if(++repeats > 3)
                         {
-                            throw new SlaveException(rx_buffer[0], (eModbusCommands)(rx_buffer[1] & 0x7f),emb);
+                            throw new SlaveException(rx_buffer[0], (eModbusCommands)(rx_buffer[1] & 0x7f),modbusresult);
                         }
                         
                     }
                     else
                     {
-                        emb = eModbusError.REQUEST_FAILED;
+                        modbusresult = eModbusError.REQUEST_FAILED;
                         Thread.Sleep(timeout + iResponseDelay);
 
                         MyPort.DiscardInBuffer();
@@ -417,17 +417,15 @@ namespace SmartExplorer
 
                         if (++repeats > 3)
                         {
-                            throw new SlaveException(rx_buffer[0], (eModbusCommands)(tx_buffer[1]), emb);
+                            throw new SlaveException(rx_buffer[0], (eModbusCommands)(tx_buffer[1]), modbusresult);
                         }
                         
                     }
                 }
 
-                catch (TimeoutException toex)
+                catch (TimeoutException)
                 {
-                    String s = toex.Message;
-
-                    emb = eModbusError.REQUEST_TIMED_OUT;
+                    modbusresult = eModbusError.REQUEST_TIMED_OUT;
 
                     Thread.Sleep(timeout + iResponseDelay);
 
@@ -449,13 +447,11 @@ namespace SmartExplorer
 
                 }
 
-                catch (Exception ex)
+                catch (Exception)
                 {
                     // Any other failure, such as an IO error, is retried until the third one,
                     // which is rethrown.
-                    String s = ex.Message; //resolve exception object referenece unused warning
-
-                    emb = eModbusError.REQUEST_FAILED;
+                    modbusresult = eModbusError.REQUEST_FAILED;
 
                     Thread.Sleep(timeout + iResponseDelay);
                     
@@ -466,7 +462,7 @@ namespace SmartExplorer
 
                 }
             }
-            return emb;
+            return modbusresult;
         }
 
 
