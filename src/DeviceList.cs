@@ -19,7 +19,7 @@ namespace SmartExplorer
 		public void SetDefaultAddress(byte bydefaultaddress)
 		{
 			// Valid Modbus slave addresses are 1 to 250. Anything else becomes 0.
-			if ((bydefaultaddress>0)&&(bydefaultaddress<=250))
+			if ((bydefaultaddress>0)&&(bydefaultaddress<=SsiThread.LAST_MODBUS_ADDRESS))
 				{
 					byDefaultModbusAddress=bydefaultaddress;
 			}
@@ -31,7 +31,7 @@ namespace SmartExplorer
 
 		public void SetModbusAddress(byte byaddress, bool boenable)
 		{
-			if ((byaddress>0)&&(byaddress<=250))
+			if ((byaddress>0)&&(byaddress<=SsiThread.LAST_MODBUS_ADDRESS))
 				{
 				byModbusAddress=byaddress;
 				boEnable=boenable;

@@ -611,18 +611,18 @@ namespace SmartExplorer
                 // Holding register 0 holds the stored Modbus address and register 31 the
                 // measurement interval. A failed read of either leaves the previous value and does
                 // not fail the step.
-                if ((values = MyModbus.ReadHoldingRegisters(Device[idevice].byModbusAddress, (ushort)0, 1)) != null)
+                if ((values = MyModbus.ReadHoldingRegisters(Device[idevice].byModbusAddress, (ushort)eDustIQHoldingRegisters_Rel0.HR_MODBUS_SLAVEID, 1)) != null)
                 {
                     Device[idevice].uDefaultModbusAddress = values[0];
                 }
 
-                if ((values = MyModbus.ReadHoldingRegisters(Device[idevice].byModbusAddress, 31, 1)) != null)
+                if ((values = MyModbus.ReadHoldingRegisters(Device[idevice].byModbusAddress, (ushort)eDustIQHoldingRegisters_Rel0.HR_MEASUREMENT_INTERVAL, 1)) != null)
                 {
                     Device[idevice].uMeasurementInterval = values[0];
                 }
 
 
-                if ((values = MyModbus.ReadHoldingRegisters(Device[idevice].byModbusAddress, 40, 3)) != null)
+                if ((values = MyModbus.ReadHoldingRegisters(Device[idevice].byModbusAddress, (ushort)eDustIQHoldingRegisters_Rel0.HR_MB_BAUD_RATE, 3)) != null)
                 {
                     //Default settings for options that are not available
 
@@ -1149,9 +1149,9 @@ namespace SmartExplorer
             
             // These holding registers match the ones ReadDustIQDeviceOptions reads: 40 baud rate,
             // 41 parity, 42 stop bits. Each write happens only if the previous one succeeded.
-            if ((modbusresult = MyModbus.WriteModbusRegister(Device[idevice].byModbusAddress, (ushort)40, (ushort)iNewBaudRate)) == eModbusError.SUCCESS)
+            if ((modbusresult = MyModbus.WriteModbusRegister(Device[idevice].byModbusAddress, (ushort)eDustIQHoldingRegisters_Rel0.HR_MB_BAUD_RATE, (ushort)iNewBaudRate)) == eModbusError.SUCCESS)
             {
-                if ((modbusresult = MyModbus.WriteModbusRegister(Device[idevice].byModbusAddress, (ushort)42, (ushort)iNewStopBits)) == eModbusError.SUCCESS)
+                if ((modbusresult = MyModbus.WriteModbusRegister(Device[idevice].byModbusAddress, (ushort)eDustIQHoldingRegisters_Rel0.HR_MB_STOPBITS, (ushort)iNewStopBits)) == eModbusError.SUCCESS)
                 {
                     ushort parity = 0;
 
@@ -1160,7 +1160,7 @@ namespace SmartExplorer
                     if (char.ToUpper(cNewParity) == 'E') parity = 2;
                     else if (char.ToUpper(cNewParity) == 'O') parity = 1;
 
-                    modbusresult = MyModbus.WriteModbusRegister(Device[idevice].byModbusAddress, (ushort)41, parity);
+                    modbusresult = MyModbus.WriteModbusRegister(Device[idevice].byModbusAddress, (ushort)eDustIQHoldingRegisters_Rel0.HR_MB_PARITY, parity);
                 }
             }
 
@@ -1212,7 +1212,7 @@ namespace SmartExplorer
                             // pass until iErrorCount passes MAX_RETRIES.
                             if (((Device[idevice].uUpdateDeviceRequest & 0x0010u) != 0) && (modbusresult == eModbusError.SUCCESS))
                             {
-                                if ((modbusresult = MyModbus.WriteModbusRegister(Device[idevice].byModbusAddress, (ushort)0, (ushort)Device[idevice].byNewModbusAddress)) == eModbusError.SUCCESS)
+                                if ((modbusresult = MyModbus.WriteModbusRegister(Device[idevice].byModbusAddress, (ushort)eDustIQHoldingRegisters_Rel0.HR_MODBUS_SLAVEID, Device[idevice].byNewModbusAddress)) == eModbusError.SUCCESS)
                                 {
                                     Device[idevice].uUpdateDeviceRequest &= 0xFFEFu;
                                 }
@@ -1499,7 +1499,7 @@ namespace SmartExplorer
 
                             if (((Device[idevice].uUpdateDeviceRequest & 0x0010u) != 0) && (modbusresult == eModbusError.SUCCESS))
                             {
-                                if ((modbusresult = MyModbus.WriteModbusRegister(Device[idevice].byModbusAddress, eModbusRegisters.IO_woNodeID, (ushort)Device[idevice].byNewModbusAddress)) == eModbusError.SUCCESS)
+                                if ((modbusresult = MyModbus.WriteModbusRegister(Device[idevice].byModbusAddress, eModbusRegisters.IO_woNodeID, Device[idevice].byNewModbusAddress)) == eModbusError.SUCCESS)
                                 {
                                     Device[idevice].uUpdateDeviceRequest &= 0xFFEFu;
                                 }
@@ -1762,7 +1762,7 @@ namespace SmartExplorer
             }
             else if (Device[idevice].boBootWarning)
             {
-                values = MyModbus.ReadModbusRegisters((byte)1, eModbusRegisters.IO_OPERATIONAL_MODE, 1);
+                values = MyModbus.ReadModbusRegisters(1, eModbusRegisters.IO_OPERATIONAL_MODE, 1);
                 if (values != null && (values[0] == 1 || values[0] == 0))
                 {
                     Device[idevice].byModbusAddress = 1;
@@ -1900,7 +1900,7 @@ namespace SmartExplorer
 
             if (idevice != -1)
             {
-                if ((values = MyModbus.ReadHoldingRegisters(byModbusAddress, (ushort)0, 1)) != null)
+                if ((values = MyModbus.ReadHoldingRegisters(byModbusAddress, (ushort)eDustIQHoldingRegisters_Rel0.HR_MODBUS_SLAVEID, 1)) != null)
                 {
                     strServerMessage = msgDeviceFound;
 
