@@ -459,12 +459,6 @@ namespace SmartExplorer
         }
     }
 
-    /// <summary>Result codes of the CmdLine requests.</summary>
-    public static class MyMsg
-    {
-        public const eModbusError eSuccess = eModbusError.SUCCESS;
-    }
-
     /// <summary>
     /// The operational mode a smart sensor reports while a recalled calibration record is loaded
     /// (after the eOperationalModes values).

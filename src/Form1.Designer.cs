@@ -269,11 +269,11 @@ namespace SmartExplorer
                 {
                     for (ushort i = 0; i < 10; i++)
                     {
-                        if (MyModbus.WriteModbusCoil(byAddress, eModbusControls.IO_SERVICE_MODE, true) != MyMsg.eSuccess)
+                        if (MyModbus.WriteModbusCoil(byAddress, eModbusControls.IO_SERVICE_MODE, true) != eModbusError.SUCCESS)
                             boFatalCommError = true;
-                        else if (CmdLine.SetHoldingRegister(byAddress, eModbusRegisters.IO_RECALL_CALIBRATION, CmdLine.eArgTypes.TUNSIGNED, i.ToString(), out strLogResult) != MyMsg.eSuccess)
+                        else if (CmdLine.SetHoldingRegister(byAddress, eModbusRegisters.IO_RECALL_CALIBRATION, CmdLine.eArgTypes.TUNSIGNED, i.ToString(), out strLogResult) != eModbusError.SUCCESS)
                             boFatalCommError = true;
-                        else if (MyModbus.WriteModbusCoil(byAddress, eModbusControls.IO_TEST_CALIBRATION, true) != MyMsg.eSuccess)
+                        else if (MyModbus.WriteModbusCoil(byAddress, eModbusControls.IO_TEST_CALIBRATION, true) != eModbusError.SUCCESS)
                             boFatalCommError = true;
                         else
                         {
