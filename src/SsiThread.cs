@@ -9,7 +9,7 @@ namespace SmartExplorer
     {
         static private object lockServer = new object();
         static private object lockModbus = new object();
-        static private Thread ModbusThread1 = new Thread(new ThreadStart(ThreadRun));
+        static private Thread ModbusThread = new Thread(new ThreadStart(ThreadRun));
 
         static private bool boStartWithDefaultDevices = false;
         static private bool boStartWithActualDevices = false;
@@ -155,11 +155,11 @@ namespace SmartExplorer
                 // A Thread object can be started only once, so a second call throws. The exception
                 // is caught below and StartThread returns false. The loop spins until the thread
                 // is running before its priority is raised.
-                ModbusThread1.Start();
-                while (ModbusThread1.IsAlive == false) ;
+                ModbusThread.Start();
+                while (ModbusThread.IsAlive == false) ;
 
                 System.Threading.Thread.Sleep(1);
-                ModbusThread1.Priority = System.Threading.ThreadPriority.AboveNormal;
+                ModbusThread.Priority = System.Threading.ThreadPriority.AboveNormal;
                 boResult = true;
             }
             catch (Exception e)
@@ -186,8 +186,8 @@ namespace SmartExplorer
                     // Abort stops any Modbus exchange in progress. Join waits for the thread to
                     // end before the connections are closed, so the closing does not race with a
                     // running request.
-                    ModbusThread1.Abort();      //Stop the SSIserver task, this will prevent any modbus command to be executed
-                    ModbusThread1.Join();
+                    ModbusThread.Abort();      //Stop the SSIserver task, this will prevent any modbus command to be executed
+                    ModbusThread.Join();
                     MyModbus.CloseAll();
                 }
             }
