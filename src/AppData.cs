@@ -58,7 +58,7 @@ namespace SmartExplorer
 		}
 
 		/// <summary>
-		/// The application option Form6 is shown for: 2 is the single-instrument view.
+		/// The application option the AddRemoveDevices dialog is shown for: 2 is the single-instrument view.
 		/// </summary>
 		public enum OperationalMode
 		{

@@ -252,7 +252,7 @@ namespace SmartExplorer
                 }
                 if (!CmdStartLog.Checked)
                 {                    
-                    Form6 EditApplication = new Form6();
+                    AddRemoveDevices EditApplication = new AddRemoveDevices();
 
                     SelectDevice(0);
                     // When neither option is checked, the editor opens at service level 2.

@@ -59,7 +59,7 @@ namespace SmartExplorer.Tests
             try
             {
                 Assert.True(Window.Pump(() => Window.Text(form, "OnlineStatus") == "ONLINE"));
-                Window.OnDialog<Form6>(dialog =>
+                Window.OnDialog<AddRemoveDevices>(dialog =>
                 {
                     Window.Find<NumericUpDown>(dialog, "ModbusAddressValue1").Value = 2;
                     Window.Find<CheckBox>(dialog, "EnableDevice1").Checked = true;
@@ -76,7 +76,7 @@ namespace SmartExplorer.Tests
                 Assert.True(Window.Pump(() => Window.Text(form, "DeviceType01") == "DustIQ" && Window.Text(form, "DeviceType02") == "SMP10-A"));
                 Assert.Equal(eDeviceState.READY, SsiThread.Device[0].DeviceState);
 
-                Window.OnDialog<Form6>(dialog =>
+                Window.OnDialog<AddRemoveDevices>(dialog =>
                 {
                     Window.Find<CheckBox>(dialog, "EnableDevice1").Checked = false;
                     Window.Find<Button>(dialog, "CmdUpdate").PerformClick();

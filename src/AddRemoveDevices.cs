@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace SmartExplorer
 {
-    public class Form6 : Form
+    public class AddRemoveDevices : Form
     {
         private TableLayoutPanel tableLayoutPanel1;
         private Label LabelLongWaveRad;
@@ -99,12 +99,12 @@ namespace SmartExplorer
 
         private System.ComponentModel.IContainer components = null;
 
-        public Form6()
+        public AddRemoveDevices()
         {
             InitializeComponent();
         }
 
-        private void Form6_Load(object sender, System.EventArgs e)
+        private void AddRemoveDevices_Load(object sender, System.EventArgs e)
         {
             AssignDeviceRecords();
 
@@ -170,7 +170,7 @@ namespace SmartExplorer
         }
 
         /// <summary>
-        /// Sets the mode before showing, because Form6_Load reads iMode to decide which controls
+        /// Sets the mode before showing, because AddRemoveDevices_Load reads iMode to decide which controls
         /// are visible.
         /// </summary>
         public void ShowDialog(int imode)
@@ -1751,7 +1751,7 @@ namespace SmartExplorer
             this.timer1.Interval = 90;
             this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
             // 
-            // Form6
+            // AddRemoveDevices
             // 
             this.AcceptButton = this.CmdUpdate;
             this.AutoScaleDimensions = new System.Drawing.SizeF(8F, 18F);
@@ -1766,10 +1766,10 @@ namespace SmartExplorer
             this.MaximumSize = new System.Drawing.Size(864, 588);
             this.MinimizeBox = false;
             this.MinimumSize = new System.Drawing.Size(657, 441);
-            this.Name = "Form6";
+            this.Name = "AddRemoveDevices";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Add Remove Devices";
-            this.Load += new System.EventHandler(this.Form6_Load);
+            this.Load += new System.EventHandler(this.AddRemoveDevices_Load);
             this.tableLayoutPanel1.ResumeLayout(false);
             this.tableLayoutPanel1.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.ModbusAddressValue2)).EndInit();
