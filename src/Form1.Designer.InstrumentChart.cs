@@ -47,29 +47,29 @@ namespace SmartExplorer
             this.PanelRealTimeData2.TabIndex = 21;
             this.PanelRealTimeData2.TabStop = false;
             // 
-            // textBox1TODO
+            // DisplayReferenceCurrent
             // 
-            this.textBox1TODO.BackColor = System.Drawing.Color.White;
-            this.textBox1TODO.Enabled = false;
-            this.textBox1TODO.Location = new System.Drawing.Point(627, 106);
-            this.textBox1TODO.Name = "textBox1TODO";
-            this.textBox1TODO.ReadOnly = true;
-            this.textBox1TODO.Size = new System.Drawing.Size(150, 22);
-            this.textBox1TODO.TabIndex = 36;
-            this.textBox1TODO.Text = "-.-";
-            this.textBox1TODO.Visible = false;
+            this.DisplayReferenceCurrent.BackColor = System.Drawing.Color.White;
+            this.DisplayReferenceCurrent.Enabled = false;
+            this.DisplayReferenceCurrent.Location = new System.Drawing.Point(627, 106);
+            this.DisplayReferenceCurrent.Name = "DisplayReferenceCurrent";
+            this.DisplayReferenceCurrent.ReadOnly = true;
+            this.DisplayReferenceCurrent.Size = new System.Drawing.Size(150, 22);
+            this.DisplayReferenceCurrent.TabIndex = 36;
+            this.DisplayReferenceCurrent.Text = "-.-";
+            this.DisplayReferenceCurrent.Visible = false;
             // 
-            // label4TODO
+            // LabelReferenceCurrent
             // 
-            this.label4TODO.BackColor = System.Drawing.Color.Transparent;
-            this.label4TODO.Enabled = false;
-            this.label4TODO.Location = new System.Drawing.Point(627, 75);
-            this.label4TODO.Name = "label4TODO";
-            this.label4TODO.Size = new System.Drawing.Size(175, 28);
-            this.label4TODO.TabIndex = 35;
-            this.label4TODO.Text = "Reference Current (A)";
-            this.label4TODO.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.label4TODO.Visible = false;
+            this.LabelReferenceCurrent.BackColor = System.Drawing.Color.Transparent;
+            this.LabelReferenceCurrent.Enabled = false;
+            this.LabelReferenceCurrent.Location = new System.Drawing.Point(627, 75);
+            this.LabelReferenceCurrent.Name = "LabelReferenceCurrent";
+            this.LabelReferenceCurrent.Size = new System.Drawing.Size(175, 28);
+            this.LabelReferenceCurrent.TabIndex = 35;
+            this.LabelReferenceCurrent.Text = "Reference Current (A)";
+            this.LabelReferenceCurrent.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.LabelReferenceCurrent.Visible = false;
             // 
             // DisplayData9Sensor
             // 

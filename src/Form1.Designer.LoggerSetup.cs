@@ -15,7 +15,7 @@ namespace SmartExplorer
 {
     public partial class Form1 : System.Windows.Forms.Form
     {
-        #region codeassistent_region
+        #region Windows Form Designer generated code
         /// <summary>
         /// All ten device checkboxes share one handler, and each Tag holds its zero-based index:
         /// DEVICE 10 is "9".

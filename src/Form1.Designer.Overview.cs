@@ -966,8 +966,8 @@ namespace SmartExplorer
 			panel9.TabIndex = 2;
 
 			PanelRealTimeData2.BackColor = System.Drawing.Color.Transparent;
-			PanelRealTimeData2.Controls.Add(textBox1TODO);
-			PanelRealTimeData2.Controls.Add(label4TODO);
+			PanelRealTimeData2.Controls.Add(DisplayReferenceCurrent);
+			PanelRealTimeData2.Controls.Add(LabelReferenceCurrent);
 			PanelRealTimeData2.Controls.Add(DisplayData9Sensor);
 			PanelRealTimeData2.Controls.Add(DisplayData8Sensor);
 			PanelRealTimeData2.Controls.Add(DisplayData6Sensor);

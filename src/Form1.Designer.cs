@@ -169,8 +169,8 @@ namespace SmartExplorer
             PageInstrument = new System.Windows.Forms.TabPage();
             panel9 = new System.Windows.Forms.Panel();
             PanelRealTimeData2 = new System.Windows.Forms.GroupBox();
-            textBox1TODO = new System.Windows.Forms.TextBox();
-            label4TODO = new System.Windows.Forms.Label();
+            DisplayReferenceCurrent = new System.Windows.Forms.TextBox();
+            LabelReferenceCurrent = new System.Windows.Forms.Label();
             DisplayData9Sensor = new System.Windows.Forms.TextBox();
             DisplayData8Sensor = new System.Windows.Forms.TextBox();
             DisplayData6Sensor = new System.Windows.Forms.TextBox();

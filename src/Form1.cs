@@ -363,8 +363,8 @@ namespace SmartExplorer
         private TextBox DisplayData7Sensor;
         private Label LabelDisplayData6;
         private Label LabelDisplayData5;
-        private TextBox textBox1TODO;
-        private Label label4TODO;
+        private TextBox DisplayReferenceCurrent;
+        private Label LabelReferenceCurrent;
         private CheckBox LogSensorVoltage;
         private Panel panel5;
         private CheckBox CmdStartPlot;
