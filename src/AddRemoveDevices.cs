@@ -90,12 +90,12 @@ namespace SmartExplorer
         /// </summary>
         private int iRefreshDevice = 0;
         private int iMode = 0;
-        private Label[] DeviceNumberList = new Label[10];
-        private NumericUpDown[] ModbusAddressList = new NumericUpDown[10];
-        private CheckBox[] EnabledDeviceList = new CheckBox[10];
-        private Label[] DeviceStatusList = new Label[10];
-        private Label[] DeviceSerialNumberList = new Label[10];
-        private Label[] DeviceTypeList = new Label[10];
+        private Label[] DeviceNumberList = new Label[SsiThread.MAX_DEVICES];
+        private NumericUpDown[] ModbusAddressList = new NumericUpDown[SsiThread.MAX_DEVICES];
+        private CheckBox[] EnabledDeviceList = new CheckBox[SsiThread.MAX_DEVICES];
+        private Label[] DeviceStatusList = new Label[SsiThread.MAX_DEVICES];
+        private Label[] DeviceSerialNumberList = new Label[SsiThread.MAX_DEVICES];
+        private Label[] DeviceTypeList = new Label[SsiThread.MAX_DEVICES];
 
         private System.ComponentModel.IContainer components = null;
 
@@ -126,7 +126,7 @@ namespace SmartExplorer
                 case 2:
                     {
                         CmdSortList.Visible = false;
-                        for (int ind = 1; ind < 10; ind++)
+                        for (int ind = 1; ind < SsiThread.MAX_DEVICES; ind++)
                         {
                             DeviceNumberList[ind].Visible = false;
                             ModbusAddressList[ind].Visible = false;
@@ -150,7 +150,7 @@ namespace SmartExplorer
 
             // A slot that holds an address and is not NOT_ASSIGNED shows its live state. Any other
             // slot falls back to the stored DeviceList address and starts unchecked.
-            for (int ind = 0; ind < 10; ind++)
+            for (int ind = 0; ind < SsiThread.MAX_DEVICES; ind++)
             {
                 if ((SsiThread.Device[ind].byModbusAddress != 0) && (SsiThread.Device[ind].DeviceState != eDeviceState.NOT_ASSIGNED))
                 {
@@ -283,7 +283,7 @@ namespace SmartExplorer
         {
             // Every entry is first pointed at the row-10 controls so no array slot is ever null.
             // Each AssignDeviceRecordNN call then overwrites its own index.
-            for (int ind = 0; ind < 10; ind++)
+            for (int ind = 0; ind < SsiThread.MAX_DEVICES; ind++)
             {
                 DeviceNumberList[ind] = DeviceNumber10;
                 ModbusAddressList[ind] = ModbusAddressValue10;
@@ -314,7 +314,7 @@ namespace SmartExplorer
         /// </summary>
         private void ClearDeviceOverview()
         {
-            for (int ind = 0; ind < 10; ind++)
+            for (int ind = 0; ind < SsiThread.MAX_DEVICES; ind++)
             {
                 UpdateDeviceRecord(ind, 0, false, "", "", "");
                 ModbusAddressList[ind].ResetText();
@@ -327,7 +327,7 @@ namespace SmartExplorer
         /// </summary>
         private void UpdateDeviceRecord(int idevice, int imodbusID, bool boenable, string strstatus, string strserialnr, string strtype)
         {
-            if ((idevice >= 0) && (idevice < 10))
+            if ((idevice >= 0) && (idevice < SsiThread.MAX_DEVICES))
             {
                 ModbusAddressList[idevice].Value = imodbusID;
                 EnabledDeviceList[idevice].Checked = boenable;
@@ -350,7 +350,7 @@ namespace SmartExplorer
             // this assumes that the device numbers are numbered from zero.
             idevice = Parse.ParseInt(pCheckBox.Tag.ToString(), -1);
 
-            if ((idevice >= 0) && (idevice < 10))
+            if ((idevice >= 0) && (idevice < SsiThread.MAX_DEVICES))
             {
                 byte addr = (byte)ModbusAddressList[idevice].Value;
 
@@ -427,14 +427,14 @@ namespace SmartExplorer
         /// </summary>
         private void CmdEnableNext10_Click(object sender, System.EventArgs e)
         {
-            for (int ind = 0; ind < 10; ind++)
+            for (int ind = 0; ind < SsiThread.MAX_DEVICES; ind++)
             {
                 // Each row is unchecked before its address changes and rechecked afterwards. The
                 // handler then sees a real change and assigns the new address to the device.
                 EnabledDeviceList[ind].Checked = false;
                 ModbusAddressList[ind].Value = iLastAddress++;
                 
-                if (iLastAddress > 250)
+                if (iLastAddress > SsiThread.LAST_MODBUS_ADDRESS)
                 {
                     iLastAddress = 1;
                 }
@@ -454,7 +454,7 @@ namespace SmartExplorer
         {
             timer1.Enabled = false;
 
-            for (int ind = 0; ind < 10; ind++)
+            for (int ind = 0; ind < SsiThread.MAX_DEVICES; ind++)
             {
                 DeviceList.Item[ind].SetModbusAddress((byte)ModbusAddressList[ind].Value, EnabledDeviceList[ind].Checked);
             }
@@ -469,7 +469,7 @@ namespace SmartExplorer
 
         private void CmdEnableDefaults_Click(object sender, System.EventArgs e)
         {
-            for (int ind = 0; ind < 10; ind++)
+            for (int ind = 0; ind < SsiThread.MAX_DEVICES; ind++)
             {
                 // The row is unchecked before its address is written so that checking it again
                 // assigns the default to the device.
@@ -497,11 +497,11 @@ namespace SmartExplorer
         /// </summary>
         private void CmdSortList_Click(object sender, System.EventArgs e)
         {
-            int[] enabledsortedAddress = new int[10];
-            int[] disabledsortedAddress = new int[10];
+            int[] enabledsortedAddress = new int[SsiThread.MAX_DEVICES];
+            int[] disabledsortedAddress = new int[SsiThread.MAX_DEVICES];
             int ind;
 
-            for (ind = 0; ind < 10; ind++)
+            for (ind = 0; ind < SsiThread.MAX_DEVICES; ind++)
             {
                 if (EnabledDeviceList[ind].Checked == true)
                 {
@@ -544,7 +544,7 @@ namespace SmartExplorer
                 {
                     // Only disabled entries can overflow, because the enabled ones were placed
                     // first and there are at most ten in total.
-                    if (ind < 10)
+                    if (ind < SsiThread.MAX_DEVICES)
                     {
                         ModbusAddressList[ind].Value = addr;
                         EnabledDeviceList[ind].Checked = false;
@@ -553,7 +553,7 @@ namespace SmartExplorer
                 }
             }
             
-            while (ind < 10)
+            while (ind < SsiThread.MAX_DEVICES)
             {
                 ModbusAddressList[ind].Value = 0;
                 ModbusAddressList[ind].ResetText();
@@ -569,7 +569,7 @@ namespace SmartExplorer
         /// </summary>
         private void timer1_Tick(object sender, System.EventArgs e)
         {
-            if ((iRefreshDevice >= 0) && (iRefreshDevice < 10))
+            if ((iRefreshDevice >= 0) && (iRefreshDevice < SsiThread.MAX_DEVICES))
             {
                 int dev = iRefreshDevice;
 

@@ -80,8 +80,8 @@ namespace SmartExplorer
 		public static int iReadTimeout = 50;
 		public static bool boAutoStartMopdbusServer = false;
         public static bool boAutoStartFileOutput = false;
-        public static bool[] boLogDevices = new bool[10];
-        public static bool[] boEnabledReferenceSensors = new bool[10];
+        public static bool[] boLogDevices = new bool[SsiThread.MAX_DEVICES];
+        public static bool[] boEnabledReferenceSensors = new bool[SsiThread.MAX_DEVICES];
 		// default
 		public static bool boSaveWorkspace = false;
 		public static bool boHideSaveWorkspace = false;
@@ -227,7 +227,7 @@ namespace SmartExplorer
 				strTemp = "+set_default_devices= ";
 				if (SsiThread.isOpen)
 				{
-					for (int i = 0; i < 10; i++)
+					for (int i = 0; i < SsiThread.MAX_DEVICES; i++)
 					{
 						if ((SsiThread.Device[i].DeviceState != 0) && (SsiThread.Device[i].byModbusAddress > 0))
                         {
@@ -244,7 +244,7 @@ namespace SmartExplorer
 				}
 				else
 				{
-					for (int i = 0; i < 10; i++)
+					for (int i = 0; i < SsiThread.MAX_DEVICES; i++)
 					{
 						if ((DeviceList.Item[i].boEnable) && (DeviceList.Item[i].byModbusAddress > 0))
 						{
@@ -256,7 +256,7 @@ namespace SmartExplorer
 				swOut.WriteLine(strTemp);
 
 				strTemp = "+log_enable_devices= ";
-				for (byte i = 0; i < 10; i++)
+				for (byte i = 0; i < SsiThread.MAX_DEVICES; i++)
 				{ 
 					strTemp += AppSettings.boLogDevices[i] ? "1;" : "0;";
 				}
@@ -460,7 +460,7 @@ namespace SmartExplorer
 								break;
 							case "+log_enable_devices":
 								boLogEnabledDevices = false;
-								for (int i = 0; i < 10; i++)
+								for (int i = 0; i < SsiThread.MAX_DEVICES; i++)
 								{
 									boLogDevices[i] = Parse.ParseInt(strField[i + 1], 0) == 1 ? true : false;
 									if (boLogDevices[i]) boLogEnabledDevices = true;
@@ -469,7 +469,7 @@ namespace SmartExplorer
 							case "+set_default_devices":
 								{
 									int iDefaultDevice = 0;
-									for (int i = 0; i < 10; i++)
+									for (int i = 0; i < SsiThread.MAX_DEVICES; i++)
 									{
 										iDefaultDevice = Parse.ParseInt(strField[i + 1], 0);
 										DeviceList.Item[i].SetDefaultAddress((byte)iDefaultDevice);

@@ -656,7 +656,7 @@ namespace SmartExplorer
                 {
                     // The address is checked against 1..250, but the control itself already limits
                     // it to 1..247.
-                    if ((SetupAddress.Value >= 1) && (SetupAddress.Value <= 250))
+                    if ((SetupAddress.Value >= 1) && (SetupAddress.Value <= SsiThread.LAST_MODBUS_ADDRESS))
                     {
                         UpdateText.Text += "> Modbus Interface: Modbus Address.... OK\r\n";
                     }

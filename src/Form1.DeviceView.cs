@@ -17,7 +17,7 @@ namespace SmartExplorer
             string strDeviceNr, string strModbusID, string strType, string strStatus,
             string strData1, string strData2, string strData3, string strData4)
         {
-            if ((recno >= 0) && (recno < 10))
+            if ((recno >= 0) && (recno < SsiThread.MAX_DEVICES))
             {
                 DeviceNumberText[recno].Text = strDeviceNr;
                 ModbusAddressText[recno].Text = strModbusID;
@@ -40,7 +40,7 @@ namespace SmartExplorer
 
         private void ClearDeviceOverview()
         {
-            for (int i = 0; i < 10; i++)
+            for (int i = 0; i < SsiThread.MAX_DEVICES; i++)
             {
                 // Clearing all rows also disables every log and chart checkbox, since the device
                 // numbers are empty.
@@ -52,7 +52,7 @@ namespace SmartExplorer
 
         private void ShowDeviceRecord(int idevice)
         {
-            if ((idevice >= 0) && (idevice < 10)) 
+            if ((idevice >= 0) && (idevice < SsiThread.MAX_DEVICES)) 
             {
                 
                 // A row is filled only for an enabled device whose state is not zero; all other
@@ -665,7 +665,7 @@ namespace SmartExplorer
         {
             // Only indices 0–9 on an open port mark the device for refresh; otherwise the label
             // still shows the requested number and selection falls back to 0.
-            if ((SsiThread.Device != null) && (SsiThread.isOpen) && (idevice >= 0) && (idevice < 10))
+            if ((SsiThread.Device != null) && (SsiThread.isOpen) && (idevice >= 0) && (idevice < SsiThread.MAX_DEVICES))
             {
                 // A value of 2 flags the controls for refresh; its meaning is defined where
                 // iUpdateControls is read.

@@ -270,7 +270,7 @@ namespace SmartExplorer
                 // There are exactly 10 device slots, matching AssignDeviceRecord01 to 10. The
                 // EnableLogDevices and boLogDevices arrays must each hold 10 entries.
                 // AssignSensorRecords must have filled EnableLogDevices before this runs.
-                for (int i = 0; i < 10; i++)
+                for (int i = 0; i < SsiThread.MAX_DEVICES; i++)
                 {
                     EnableLogDevices[i].Checked = AppSettings.boLogDevices[i];
                 }

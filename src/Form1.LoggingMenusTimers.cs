@@ -28,7 +28,7 @@ namespace SmartExplorer
             s = s + ".text;Date;Time;Channel;Status;Modbus ID;Serial Nr;Type;Softw. Rel.;Hardw. Rel.;Sensitivity (uV/W/m2);Scalefactor;\r\n";
 
             // One summary line per channel, always ten, numbered 01 to 10 with a leading zero.
-            for (int i = 0; i < 10; i++)
+            for (int i = 0; i < SsiThread.MAX_DEVICES; i++)
             {
                 s = s + ".text;" +
                     LogFile.MakeTimeStamp(time, LogRegional) + ";" +
@@ -123,13 +123,13 @@ namespace SmartExplorer
                     // Totals are cleared and the device selection is read before the title is
                     // built, because MakeLogFileTitle reads boLogDevices to mark channels Ready or
                     // Disabled.
-                    for (int i = 0; i < 10; i++) SsiThread.Device[i].ClearTotals();
+                    for (int i = 0; i < SsiThread.MAX_DEVICES; i++) SsiThread.Device[i].ClearTotals();
                     GetEnabledLogDevices();
                     if (LogFile.Open(LogDirectory.Text, AppSettings.uEnabledLogOptions, MakeLogFileTitle()))
                     {
                         // Header lines are made for all ten channels before the four shared header
                         // strings are written.
-                        for (int i = 0; i < 10; i++) LogFile.MakeHeaderLines(i, SsiThread.Device[i].strSerialNumber, SsiThread.Device[i].pDeviceProperties);
+                        for (int i = 0; i < SsiThread.MAX_DEVICES; i++) LogFile.MakeHeaderLines(i, SsiThread.Device[i].strSerialNumber, SsiThread.Device[i].pDeviceProperties);
                         LogFile.WriteLine(Logger.strHeader1);
                         LogFile.WriteLine(Logger.strHeader2);
                         LogFile.WriteLine(Logger.strHeader3);
@@ -205,7 +205,7 @@ namespace SmartExplorer
         private int GetEnabledLogDevices()
         {
             int icount = 0;
-            for (int i = 0; i < 10; i++)
+            for (int i = 0; i < SsiThread.MAX_DEVICES; i++)
             {
                 if (EnableLogDevices[i].Checked)
                 {
@@ -223,7 +223,7 @@ namespace SmartExplorer
         private int CountEnabledLogDevices()
         {
             int icount = 0;
-            for (int i = 0; i < 10; i++)
+            for (int i = 0; i < SsiThread.MAX_DEVICES; i++)
             {
                 if (EnableLogDevices[i].Checked)
                 {
@@ -506,7 +506,7 @@ namespace SmartExplorer
         {
             // Flags are set for all ten channels; the communication thread acts on them.
             if (!SsiThread.isOpen || SsiThread.Device == null) return;
-            for (int iCount = 0; iCount < 10; iCount++)
+            for (int iCount = 0; iCount < SsiThread.MAX_DEVICES; iCount++)
             {
                 SsiThread.Device[iCount].boClearError = true;
             }
@@ -515,7 +515,7 @@ namespace SmartExplorer
         private void MnuRestartAllDevices_Click(System.Object sender, System.EventArgs e)
         {
             if (!SsiThread.isOpen || SsiThread.Device == null) return;
-            for (int iCount = 0; iCount < 10; iCount++)
+            for (int iCount = 0; iCount < SsiThread.MAX_DEVICES; iCount++)
             {
                 SsiThread.Device[iCount].boRestartDevice = true;
             }
@@ -551,11 +551,11 @@ namespace SmartExplorer
             // Walking down from idevice + 9 to idevice with modulo 10 looks at the other nine
             // channels before the current one, wrapping from 0 to 9. Example: from 0 it checks 9,
             // 8 and so on down to 0.
-            for (int j = idevice + 10 - 1; j >= idevice; j--)
+            for (int j = idevice + SsiThread.MAX_DEVICES - 1; j >= idevice; j--)
             {
-                if (DeviceNumberText[j % 10].Text.Length > 0)
+                if (DeviceNumberText[j % SsiThread.MAX_DEVICES].Text.Length > 0)
                 {
-                    SelectDevice(j % 10);
+                    SelectDevice(j % SsiThread.MAX_DEVICES);
                     return;
                 }
             }
@@ -570,11 +570,11 @@ namespace SmartExplorer
             if (!SsiThread.isOpen || SsiThread.Device == null) return;
             // Walking up from idevice + 1 to idevice + 10 with modulo 10 wraps from 9 to 0 and
             // looks at the current channel last.
-            for (int j = idevice + 1; j <= idevice + 10; j++)
+            for (int j = idevice + 1; j <= idevice + SsiThread.MAX_DEVICES; j++)
             {
-                if (DeviceNumberText[j % 10].Text.Length > 0)
+                if (DeviceNumberText[j % SsiThread.MAX_DEVICES].Text.Length > 0)
                 {
-                    SelectDevice(j % 10);
+                    SelectDevice(j % SsiThread.MAX_DEVICES);
                     return;
                 }
             }
@@ -692,7 +692,7 @@ namespace SmartExplorer
                         }
                     }
 
-                    for (int i = 0; i < 10; i++) ShowDeviceRecord(i);
+                    for (int i = 0; i < SsiThread.MAX_DEVICES; i++) ShowDeviceRecord(i);
 
                     if (boChartUpdate)
                     {
@@ -732,7 +732,7 @@ namespace SmartExplorer
                             // Every channel gets a line on each logging interval, whether real or
                             // empty, so the columns stay aligned across all ten devices; totals
                             // are cleared either way, so the next average starts fresh.
-                            for (int i = 0; i < 10; i++)
+                            for (int i = 0; i < SsiThread.MAX_DEVICES; i++)
                             {
                                 if (AppSettings.boLogDevices[i] && SsiThread.Device[i].DeviceState == eDeviceState.READY)
                                 {

@@ -39,7 +39,7 @@ namespace SmartExplorer
                 index--;
                 // There are ten device slots, 0 to 9. Any other index is ignored without selecting
                 // a device or switching tabs.
-                if ((index >= 0) && (index < 10))
+                if ((index >= 0) && (index < SsiThread.MAX_DEVICES))
                 {
                     if (SsiThread.Device[index].DeviceState != eDeviceState.NOT_ASSIGNED)
                     {
@@ -474,7 +474,7 @@ namespace SmartExplorer
                 case 0:
                     chart1.Titles[0].Text = "Radiation (W/m²)";
                     chart1.Titles[1].Text = "";
-                    for (int i = 0; i < 10; i++)
+                    for (int i = 0; i < SsiThread.MAX_DEVICES; i++)
                     {
                         // For the first device type, only the currently selected device is
                         // charted.
@@ -485,7 +485,7 @@ namespace SmartExplorer
                 case 1:
                     chart1.Titles[0].Text = "Radiation (W/m²)";
                     chart1.Titles[1].Text = "";
-                    for (int i = 0; i < 10; i++)
+                    for (int i = 0; i < SsiThread.MAX_DEVICES; i++)
                     {
                         // For the second type, UV and DustIQ devices, as well as unknown or unset
                         // types, are unchecked and greyed. Every other device is charted if its
@@ -515,7 +515,7 @@ namespace SmartExplorer
                 case 2:
                     chart1.Titles[0].Text = "";
                     chart1.Titles[1].Text = "";
-                    for (int i = 0; i < 10; i++)
+                    for (int i = 0; i < SsiThread.MAX_DEVICES; i++)
                     {
                         switch (SsiThread.Device[i].pDeviceProperties.DeviceTypeID)
                         {
@@ -533,7 +533,7 @@ namespace SmartExplorer
                 case 3:
                     chart1.Titles[0].Text = "UV Radiation (W/m²)";
                     chart1.Titles[1].Text = "";
-                    for (int i = 0; i < 10; i++)
+                    for (int i = 0; i < SsiThread.MAX_DEVICES; i++)
                     {
                         switch (SsiThread.Device[i].pDeviceProperties.DeviceTypeID)
                         {
@@ -555,7 +555,7 @@ namespace SmartExplorer
                 default:
                     chart1.Titles[0].Text = "Radiation (W/m²)";
                     chart1.Titles[1].Text = "";
-                    for (int i = 0; i < 10; i++)
+                    for (int i = 0; i < SsiThread.MAX_DEVICES; i++)
                     {
                         EnableChartDevices[i].ForeColor = Color.Black;
                         EnableChartDevices[i].Checked = EnableChartDevices[i].Enabled;
@@ -608,7 +608,7 @@ namespace SmartExplorer
             double MaxValue = -99999.0;
             double MinValue = 9999.0;
             double Range = 0;
-            for (int i = 0; i < 10; i++)
+            for (int i = 0; i < SsiThread.MAX_DEVICES; i++)
             {
                 if (chart1.Series[i].Enabled)
                 {
@@ -731,7 +731,7 @@ namespace SmartExplorer
             CmdStartPlot.Checked = CmdStartPlot.Enabled = false;
             chart1.Titles[0].Text = "";
             chart1.Titles[1].Text = "";
-            for (int i = 0; i < 10; i++)
+            for (int i = 0; i < SsiThread.MAX_DEVICES; i++)
             {
                 chart1.Series[i].Enabled = EnableChartDevices[i].Checked;
 
@@ -793,7 +793,7 @@ namespace SmartExplorer
 
         private void PlotData(int idevice, String strTimeStamp, Double dfvalue)
         {
-            if ((idevice >= 0) && (idevice < 10))
+            if ((idevice >= 0) && (idevice < SsiThread.MAX_DEVICES))
             {
                 // Points for series that are not shown are dropped rather than stored.
                 if (chart1.Series[idevice].Enabled)
@@ -856,7 +856,7 @@ namespace SmartExplorer
                 if (iDataPointsCount == 1) label11.Text = "X - Scale (Running)";
 
                 iDataPointsCount++;
-                for (int i = 0; i < 10; i++)
+                for (int i = 0; i < SsiThread.MAX_DEVICES; i++)
                 {
                     if (SsiThread.Device[i].DeviceState == eDeviceState.READY)
                     {
@@ -957,7 +957,7 @@ namespace SmartExplorer
         #region Logging Device Selection
         private void EnableLogAllDevices_CheckedChanged(object sender, EventArgs e)
         {
-            for (int i = 0; i < 10; i++)
+            for (int i = 0; i < SsiThread.MAX_DEVICES; i++)
             {
                 // Only enabled checkboxes are checked, so slots without a device are never
                 // selected for logging.
@@ -970,7 +970,7 @@ namespace SmartExplorer
             // Clearing "all" first makes its handler uncheck every device. The loop then checks
             // just the selected one.
             EnableLogAllDevices.Checked = false;
-            for (int i = 0; i < 10; i++)
+            for (int i = 0; i < SsiThread.MAX_DEVICES; i++)
             {
                 EnableLogDevices[i].Checked = (i == iSelectedDeviceID);
             }

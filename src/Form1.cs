@@ -19,19 +19,19 @@ namespace SmartExplorer
         volatile int iSelectedRange = 1;
         volatile int iSelectedDeviceID = 0;
 
-        CheckBox[] EnableLogDevices = new CheckBox[10];
-        CheckBox[] EnableChartDevices = new CheckBox[10];
+        CheckBox[] EnableLogDevices = new CheckBox[SsiThread.MAX_DEVICES];
+        CheckBox[] EnableChartDevices = new CheckBox[SsiThread.MAX_DEVICES];
 
-        Label[] DeviceNumberText = new Label[10];
-        Label[] ModbusAddressText = new Label[10];
-        Label[] DeviceTypeText = new Label[10];
-        Label[] DeviceStatusText = new Label[10];
+        Label[] DeviceNumberText = new Label[SsiThread.MAX_DEVICES];
+        Label[] ModbusAddressText = new Label[SsiThread.MAX_DEVICES];
+        Label[] DeviceTypeText = new Label[SsiThread.MAX_DEVICES];
+        Label[] DeviceStatusText = new Label[SsiThread.MAX_DEVICES];
 
 
-        Label[] SensorData1Text = new Label[10];
-        Label[] SensorData2Text = new Label[10];
-        Label[] SensorData3Text = new Label[10];
-        Label[] SensorData4Text = new Label[10];
+        Label[] SensorData1Text = new Label[SsiThread.MAX_DEVICES];
+        Label[] SensorData2Text = new Label[SsiThread.MAX_DEVICES];
+        Label[] SensorData3Text = new Label[SsiThread.MAX_DEVICES];
+        Label[] SensorData4Text = new Label[SsiThread.MAX_DEVICES];
         public bool boSensorError = true;
         long loTotalNrOfErrors = 0;
 
