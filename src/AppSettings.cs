@@ -313,9 +313,8 @@ namespace SmartExplorer
 
 				boResult = true;
 			}
-			catch (Exception e)
+			catch (Exception)
 			{
-				string str = e.Message;
 				// The file is released, so that it is not left locked.
 				if (swOut != null)
 				{
@@ -551,9 +550,8 @@ namespace SmartExplorer
                     boResult = true;
 				}
 			}
-			catch (Exception e)
+			catch (Exception)
 			{
-				string str = e.Message;
 				// The file is released, so that it is not left locked.
 				if (srIn != null) srIn.Close();
 			}

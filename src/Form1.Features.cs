@@ -277,9 +277,8 @@ namespace SmartExplorer
 
                 CmdLine.boShowModbusDescription = AppSettings.boShowModbusDescription;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string s1 = ex.Message;
             }
         }
 

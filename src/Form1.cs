@@ -446,7 +446,6 @@ namespace SmartExplorer
             // The parser is given the current culture's decimal separator first, so later number
             // parsing follows regional settings.
             Parse.Set_NumberDecimalSeperator(Application.CurrentCulture.NumberFormat.NumberDecimalSeparator);
-            AboutBox1 splashScreen = new AboutBox1();
 
             // All advanced and basic features and controls start hidden; EnableAdvancedFeatures
             // with NotSet then shows only what the no-login level allows.

@@ -112,7 +112,7 @@ namespace SmartExplorer
 					boSuccess = true;
 				}
 			}
-			catch(Exception err)								// Exception error handling
+			catch(Exception)								// Exception error handling
 			{
 				// Every failure, including a bad directory or a file already in use, leaves the
 				// logger disabled with zero flags, so all later writes do nothing.
@@ -168,7 +168,7 @@ namespace SmartExplorer
 				boOpen = false;
 			}
 			}
-			catch(Exception err)										// Exception error handling
+			catch(Exception)										// Exception error handling
 			{
 				boEnabled = false;
 				boOpen = false;
@@ -195,7 +195,7 @@ namespace SmartExplorer
 				else
 					boSuccess = true;
 			}
-			catch(Exception err)
+			catch(Exception)
 			{
 				boOpen = false;
 				boEnabled = false;
@@ -389,7 +389,7 @@ namespace SmartExplorer
 					boSendTimeStamp = true; // A line with only newlines reinitializes headers for new comma seperated values each log on.
 				}
 			}
-			catch(Exception err)										// Exception error handling
+			catch(Exception)										// Exception error handling
 			{
 				boSuccess	= false;
 			}
@@ -451,7 +451,7 @@ namespace SmartExplorer
 					boSuccess = true;
 				}
 			}
-			catch(Exception err)													// Exception error handling
+			catch(Exception)													// Exception error handling
 			{
 				boSuccess = false;
 			}
@@ -606,7 +606,7 @@ namespace SmartExplorer
 					boSuccess = true;
 				}
 			}
-			catch(Exception err)													// Exception error handling
+			catch(Exception)													// Exception error handling
 			{
 				boSuccess = false;
 			}
