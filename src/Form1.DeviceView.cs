@@ -57,7 +57,7 @@ namespace SmartExplorer
                 
                 // A row is filled only for an enabled device whose state is not zero; all other
                 // rows are blanked through UpdateDeviceRecord.
-                if ((SsiThread.Device[idevice].boEnable==true) && ((int)SsiThread.Device[idevice].DeviceState != 0))
+                if ((SsiThread.Device[idevice].boEnable==true) && (SsiThread.Device[idevice].DeviceState != 0))
                 {
                     // The number column shows the Modbus address and the address column shows the
                     // serial number, the reverse of the control names.

@@ -33,15 +33,15 @@ namespace SmartExplorer
             // NumericUpDown.Value throws ArgumentOutOfRangeException outside Minimum..Maximum. A
             // stored value out of range, such as 20 for ReadTimeout with its minimum of 50, is
             // skipped, and the designer default of 50 stays.
-            if ((Decimal)AppSettings.iResponseTimeout >= ResponseTimeout.Minimum &&
-                (Decimal)AppSettings.iResponseTimeout <= ResponseTimeout.Maximum)
-                ResponseTimeout.Value = (Decimal)AppSettings.iResponseTimeout;
-            if ((Decimal)AppSettings.iWriteTimeout >= WriteTimeout.Minimum &&
-                (Decimal)AppSettings.iWriteTimeout <= WriteTimeout.Maximum)
-                WriteTimeout.Value = (Decimal)AppSettings.iWriteTimeout;
-            if ((Decimal)AppSettings.iReadTimeout >= ReadTimeout.Minimum &&
-                (Decimal)AppSettings.iReadTimeout <= ReadTimeout.Maximum)
-                ReadTimeout.Value = (Decimal)AppSettings.iReadTimeout;
+            if (AppSettings.iResponseTimeout >= ResponseTimeout.Minimum &&
+                AppSettings.iResponseTimeout <= ResponseTimeout.Maximum)
+                ResponseTimeout.Value = AppSettings.iResponseTimeout;
+            if (AppSettings.iWriteTimeout >= WriteTimeout.Minimum &&
+                AppSettings.iWriteTimeout <= WriteTimeout.Maximum)
+                WriteTimeout.Value = AppSettings.iWriteTimeout;
+            if (AppSettings.iReadTimeout >= ReadTimeout.Minimum &&
+                AppSettings.iReadTimeout <= ReadTimeout.Maximum)
+                ReadTimeout.Value = AppSettings.iReadTimeout;
 
             // Checking a radio button here fires OptionLoginAsGuest_CheckedChanged, which
             // overwrites OptionEnableSingleInstrument. That checkbox is loaded from AppSettings
