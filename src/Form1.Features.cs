@@ -329,6 +329,8 @@ namespace SmartExplorer
         /// </summary>
         void HideAdvancedFeatures()
         {
+            // The pages are removed next: Connections is selected first, so no removed page is selected.
+            MyTabPages.SelectedTab = PageOverview;
             CmdUpdateSelected.Enabled = CmdClearAllValues.Enabled = boEnableCmdUpdateSelected = false;
             MyTabPages.TabPages.Remove(PageTerminal);
             MyTabPages.TabPages.Remove(PageSetup3);

@@ -40,6 +40,9 @@ namespace SmartExplorer.Tests
                 Assert.DoesNotContain("PageTerminal", Pages(form));
                 Login(form, "wrong");
                 Assert.Equal("- CALIBRATE -", Window.Text(form, "LoginStatus"));
+                // from File Output, with the focus on one of its buttons
+                Window.Find<TabControl>(form, "MyTabPages").SelectedTab = Window.Find<TabPage>(form, "PageLogger");
+                Window.Find<Button>(form, "LogSelectAll").Focus();
                 Login(form, "VALAMTOE");
                 Assert.Equal("- R&&D -", Window.Text(form, "LoginStatus"));
                 Assert.Contains("PageTerminal", Pages(form));
