@@ -2163,7 +2163,7 @@ namespace SmartExplorer
                     break;
 
                 case eDeviceState.READ_CONFIG:
-                    if (ReadConfigurationData(idevice))
+                    if (ReadConfigurationData(idevice) && ReadDeviceData(idevice))
                     {
                         Device[idevice].ChangeState(eDeviceState.READY);
                     }

@@ -55,13 +55,27 @@ namespace SmartExplorer.Tests
         {
             string directory = Path.Combine(Path.GetTempPath(), "log" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(directory);
-            Form1 form = OpenWithLog(directory, "+log_radiation;", "+auto_start_modbus_server=1;");
+            Form1 form = OpenWithLog(directory, "+log_sample_count;", "+log_radiation;", "+log_body_temperature;", "+auto_start_modbus_server=1;");
             try
             {
                 Assert.True(Window.Find<CheckBox>(form, "CmdStartLog").Checked);
                 Assert.Equal("LOG OPEN", Window.Text(form, "LogStatus"));
-                Assert.Single(Directory.GetFiles(directory));
+                string file = Directory.GetFiles(directory).Single();
+                Assert.True(Window.Pump(() => SsiThread.Device[0].DeviceState == eDeviceState.READY && SsiThread.Device[1].DeviceState == eDeviceState.READY));
+                Window.Pump(() => false, 3);
                 Window.Find<CheckBox>(form, "CmdStartLog").Checked = false;
+
+                // the first rows with samples hold only values the stand-in gave: the smart sensor's
+                // radiation and body temperature, the DustIQ's soiling ratio and PV temperature
+                string[][] records = File.ReadAllLines(file).Where(line => line.StartsWith(".data;")).Select(line => line.Split(';')).Where(fields => fields[3] != "").ToArray();
+                Assert.NotEmpty(records);
+                foreach (string[] fields in records)
+                {
+                    Assert.InRange(double.Parse(fields[4], System.Globalization.CultureInfo.InvariantCulture), 250, 950);
+                    Assert.InRange(double.Parse(fields[5], System.Globalization.CultureInfo.InvariantCulture), 20, 30);
+                    Assert.InRange(double.Parse(fields[7], System.Globalization.CultureInfo.InvariantCulture), 90, 100);
+                    Assert.InRange(double.Parse(fields[8], System.Globalization.CultureInfo.InvariantCulture), 20, 30);
+                }
             }
             finally { Window.Dispose(form); AppSettings.boAutoStartFileOutput = false; }
         }
